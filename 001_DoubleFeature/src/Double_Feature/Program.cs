@@ -32,7 +32,7 @@ namespace Double_Feature
 
                 Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new formMain());
+            Application.Run(new Presentation.Main());
         }
     }
 }
