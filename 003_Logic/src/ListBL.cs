@@ -55,5 +55,14 @@ namespace Logic
             return d.List("SELECT movies.* FROM movies LEFT JOIN relationships ON movies.movie_id=relationships.movie_id WHERE relationships.relationship_element=" + entity.Id + " AND relationships.relationship_type='list'");
         }
 
+        /// <summary>
+        /// The lists holding the movie when isin is true, the others when it is false.
+        /// </summary>
+        public List<Entities.MovieList> GetListsByMovie(Entities.Movie movie, bool isin)
+        {
+            DataAccess.MovieDAL d = new DataAccess.MovieDAL();
+            return d.GetListsByMovie(movie, isin);
+        }
+
     }
 }
