@@ -19,6 +19,9 @@ namespace Presentation
         private PictureBox pictureBox1;
         private Button buttonSelectPlayer;
         private TextBox textBoxPlayerPath;
+        // Stands for Logic.Properties.Settings, which the Settings form of this namespace would hide;
+        // Settings.Default below reaches the stored settings through it.
+        private static readonly Logic.Properties.Settings Settings = Logic.Properties.Settings.Default;
 
         public AdvancedSettings()
         {
