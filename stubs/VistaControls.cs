@@ -1,0 +1,54 @@
+// Stand-in for the VistaControls control library, which no package registry serves. It is not
+// that library: a plain Windows Forms TreeView and a small divider label, with only the members
+// this project uses.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VistaControls
+{
+    public class TreeView : System.Windows.Forms.TreeView
+    {
+    }
+
+    /// <summary>
+    /// Draws its Text and, after it, a line in DividerColor across the rest of the control.
+    /// </summary>
+    public class LabeledDivider : Control
+    {
+        private Color dividerColor = SystemColors.ControlDark;
+
+        public LabeledDivider()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+        }
+
+        public Color DividerColor
+        {
+            get { return dividerColor; }
+            set
+            {
+                dividerColor = value;
+                Invalidate();
+            }
+        }
+
+        protected override void OnTextChanged(System.EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Size textSize = TextRenderer.MeasureText(e.Graphics, Text, Font);
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(0, (Height - textSize.Height) / 2), ForeColor);
+
+            int y = Height / 2;
+            using (var pen = new Pen(dividerColor))
+            {
+                e.Graphics.DrawLine(pen, textSize.Width + 4, y, Width, y);
+            }
+        }
+    }
+}
