@@ -155,6 +155,7 @@ namespace DataAccess
                 g.Id = Convert.ToInt32(reader["genre_id"]);
                 g.Name = reader["genre_name"].ToString();
                 
+                reader.Close();
                 conn.Close();
 
                 return g;
@@ -184,6 +185,7 @@ namespace DataAccess
             g.Id = Convert.ToInt32(reader["genre_id"]);
             g.Name = reader["genre_name"].ToString();
 
+            reader.Close();
             conn.Close();
 
             return g;

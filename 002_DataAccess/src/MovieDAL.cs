@@ -677,6 +677,7 @@ namespace DataAccess
 				// the catch returns 0.
 				reader.Read();
 				int id = Convert.ToInt32(reader["movie_id"]);
+				reader.Close();
 				dbConnection.Close();
 				
 				return id;

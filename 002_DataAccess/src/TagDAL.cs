@@ -159,6 +159,7 @@ namespace DataAccess {
                 } else {
                     tag = null;
                 }
+                res.Close();
                 db.Close();
 
                 return tag;
@@ -186,6 +187,7 @@ namespace DataAccess {
                 } else {
                     tag = null;
                 }
+                res.Close();
                 db.Close();
 
                 return tag;
