@@ -17,17 +17,22 @@ namespace Presentation
         }
 
         /// <summary>
-        /// Called again by MovieInfo after a part is added, so the genres load only the first time.
+        /// MovieInfo calls this again with the same movie after a part is added, only to show the
+        /// new file string, so the fields then keep what was typed in them.
         /// </summary>
         public void Initialize(Movie entity)
         {
-            movie = entity;
-            if (checkedListBoxGenres.Items.Count == 0)
+            if (entity != movie)
             {
-                GenreBL bl = new GenreBL();
-                checkedListBoxGenres.Items.AddRange(bl.List().ToArray());
+                movie = entity;
+                if (checkedListBoxGenres.Items.Count == 0)
+                {
+                    GenreBL bl = new GenreBL();
+                    checkedListBoxGenres.Items.AddRange(bl.List().ToArray());
+                }
+                FillData(entity);
             }
-            FillData(entity);
+            labelFileName.Text = entity.VideoInfo.FileName;
         }
 
         public void FillData(Movie entity)
@@ -42,7 +47,6 @@ namespace Presentation
                 checkedListBoxGenres.SetItemChecked(i, entity.Genres.Exists(g => g.Id == ((Genre)checkedListBoxGenres.Items[i]).Id));
             }
             ratingControlRating.SetRating(entity.Rating);
-            labelFileName.Text = entity.VideoInfo.FileName;
         }
 
         /// <summary>
