@@ -1,0 +1,177 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataAccess;
+using Entities;
+using Logic;
+using Presentation;
+using Xunit;
+
+namespace DoubleFeature.Tests
+{
+    /// <summary>
+    /// The movie information dialog and the fetch info, fetch genres and rename file dialogs of
+    /// Main's movie menu, each shown modally and answered through its own controls.
+    /// </summary>
+    public class MovieDetailsTests : Catalogue
+    {
+        private static Movie AddMovie(string title, string file)
+        {
+            MovieDAL dal = new MovieDAL();
+            Movie movie = new Movie();
+            movie.Title = title;
+            movie.VideoInfo.FileName = file;
+            Assert.True(dal.Save(movie));
+            return Reload(dal.List("SELECT * FROM movies ORDER BY movie_id").Last());
+        }
+
+        private static Movie Reload(Movie movie)
+        {
+            return new MovieDAL().List("SELECT * FROM movies").Single(m => m.Id == movie.Id);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Calls one of the control's own event handlers, as a click would.
+        /// </summary>
+        private static void Raise(object control, string handler, EventArgs e)
+        {
+            control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, e });
+        }
+
+        /// <summary>
+        /// Shows the dialog modally and lets answer work on it once it is up. The dialog is disposed
+        /// after, which lets go of the message boxes it owned: Mono's finalizer of an owned form
+        /// lays out its owner again and fails once the owner's fonts are gone.
+        /// </summary>
+        private static DialogResult Show(Form dialog, Action answer)
+        {
+            DialogResult result = DialogResult.None;
+            Ui.WhileModal(delegate(Form form)
+            {
+                if (form == dialog)
+                    answer();
+            }, delegate { result = dialog.ShowDialog(); });
+            dialog.Dispose();
+            return result;
+        }
+
+        private string NewFile(string name)
+        {
+            string path = Path.Combine(Home, name);
+            File.WriteAllText(path, name);
+            return path;
+        }
+
+        [Fact]
+        public void MovieInfo_Accept_keeps_each_panels_change_and_an_added_part()
+        {
+            new GenreBL().Save(new Genre { Name = "Drama" });
+            new ListBL().Save(new MovieList { Name = "Favourites" });
+            string poster = Path.Combine(Home, "poster.png");
+            using (Bitmap bitmap = new Bitmap(20, 30))
+            using (FileStream stream = File.Create(poster))
+                bitmap.Save(stream, ImageFormat.Png);
+
+            foreach (Movie movie in new[] { AddMovie("alien", NewFile("alien.avi")), AddMovie("heat", NewFile("heat.avi")) })
+            {
+                string title = movie.Title, file = movie.VideoInfo.FileName, oldPoster = movie.Poster;
+                string part = NewFile(title + "2.avi");
+                MovieInfo dialog = new MovieInfo(movie);
+                DialogResult result = Show(dialog, delegate
+                {
+                    Find<TextBox>(dialog, "textBoxTitle").Text = title.ToUpper();
+                    Find<TextBox>(dialog, "textBoxYear").Text = "1979";
+                    Find<TextBox>(dialog, "textBoxDirector").Text = "Ridley Scott";
+                    Find<TextBox>(dialog, "textBoxTagline").Text = "In space";
+                    Find<CheckedListBox>(dialog, "checkedListBoxGenres").SetItemChecked(0, true);
+                    Find<RatingControl>(dialog, "ratingControlRating").RatingValue = 4;
+                    Find<TextBox>(dialog, "textBoxSummary").Text = "A crew meets a creature. ";
+                    Find<TextBox>(dialog, "textBoxComments").Text = " Seen twice";
+                    Find<TextBox>(dialog, "textBoxTag").Text = "classic";
+                    Find<Button>(dialog, "buttonAddTag").PerformClick();
+                    Find<ListBox>(dialog, "listBoxOthers").SelectedIndex = 0;
+                    Find<Button>(dialog, "buttonAdd").PerformClick();
+                    Control posterPanel = Find<InfoPoster>(dialog, "infoPoster");
+                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(posterPanel, new object[] {
+                        new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { poster }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    OpenFileDialog parts = (OpenFileDialog)dialog.GetType().GetField("openFileDialogAddAPart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    parts.FileName = part;
+                    Ui.WhileModal(delegate(Form fileDialog) { fileDialog.AcceptButton.PerformClick(); }, delegate { Raise(dialog, "linkLabelAdd_LinkClicked", null); });
+                    Find<Button>(dialog, "buttonAccept").PerformClick();
+                });
+
+                Movie saved = Reload(movie);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(title.ToUpper(), saved.Title);
+                Assert.Equal(1979, saved.Year);
+                Assert.Equal("Ridley Scott", saved.Director);
+                Assert.Equal("In space", saved.TagLine);
+                Assert.Equal(new[] { "Drama" }, saved.Genres.Select(g => g.Name));
+                Assert.Equal(4, saved.Rating);
+                Assert.Equal("A crew meets a creature.", saved.Summary);
+                Assert.Equal("Seen twice", saved.Comments);
+                Assert.Equal(new[] { "classic" }, saved.Tags.Select(t => t.Name));
+                Assert.Equal(new[] { movie.Id }, new ListBL().GetMovies(new ListBL().List().Single()).Select(m => m.Id).Where(id => id == movie.Id));
+                Assert.NotEqual(oldPoster, saved.Poster);
+                Assert.Equal(file + "|" + part, saved.VideoInfo.FileName);
+            }
+            Assert.Single(new TagBL().List());
+        }
+        [Fact]
+        public void RenameFile_renames_the_file_in_its_folder_and_stores_the_path()
+        {
+            Movie single = AddMovie("alien", NewFile("alien.xvid.avi"));
+            Movie parts = AddMovie("heat", NewFile("heat.cd1.mkv") + "|" + NewFile("heat.cd2.mkv"));
+            string[] expected = { Path.Combine(Home, "Alien (1979).avi"), Path.Combine(Home, "Heat 1.mkv") + "|" + Path.Combine(Home, "Heat 2.mkv") };
+
+            for (int i = 0; i < 2; i++)
+            {
+                Movie movie = i == 0 ? single : parts;
+                string old = movie.VideoInfo.FileName;
+                TaskDialogRenameFile dialog = new TaskDialogRenameFile(movie);
+                DialogResult result = Show(dialog, delegate
+                {
+                    Find<TextBox>(dialog, "textBoxName").Text = i == 0 ? "Alien (1979)" : "Heat";
+                    Find<Button>(dialog, "buttonRename").PerformClick();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(expected[i], Reload(movie).VideoInfo.FileName);
+                Assert.Equal(expected[i], dialog.Movie.VideoInfo.FileName);
+                Assert.All(expected[i].Split('|'), f => Assert.True(File.Exists(f)));
+                Assert.All(old.Split('|'), f => Assert.False(File.Exists(f)));
+            }
+        }
+
+        [Fact]
+        public void RenameFile_refuses_an_empty_name_and_stays_open()
+        {
+            Movie movie = AddMovie("alien", NewFile("alien.avi"));
+            TaskDialogRenameFile dialog = new TaskDialogRenameFile(movie);
+            System.Collections.Generic.List<string> messages = null;
+            bool open = false;
+            DialogResult result = Show(dialog, delegate
+            {
+                Find<TextBox>(dialog, "textBoxName").Text = "  ";
+                messages = Ui.Answer(DialogResult.OK, delegate { Find<Button>(dialog, "buttonRename").PerformClick(); });
+                open = dialog.Visible && dialog.DialogResult == DialogResult.None;
+                Find<Button>(dialog, "buttonCancel").PerformClick();
+            });
+
+            Assert.Equal(new[] { "You need to put a name to the file" }, messages);
+            Assert.True(open);
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.True(File.Exists(movie.VideoInfo.FileName));
+            Assert.Equal(movie.VideoInfo.FileName, Reload(movie).VideoInfo.FileName);
+        }
+    }
+}
