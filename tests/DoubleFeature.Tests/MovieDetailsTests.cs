@@ -122,10 +122,83 @@ namespace DoubleFeature.Tests
                 Assert.Equal(new[] { "classic" }, saved.Tags.Select(t => t.Name));
                 Assert.Equal(new[] { movie.Id }, new ListBL().GetMovies(new ListBL().List().Single()).Select(m => m.Id).Where(id => id == movie.Id));
                 Assert.NotEqual(oldPoster, saved.Poster);
+                Assert.True(File.Exists(saved.Poster));
                 Assert.Equal(file + "|" + part, saved.VideoInfo.FileName);
             }
             Assert.Single(new TagBL().List());
         }
+        [Fact]
+        public void FetchInfo_saves_the_film_found_with_its_poster_and_known_genres()
+        {
+            new GenreBL().Save(new Genre { Name = "Horror" });
+
+            foreach (string[] film in new[] { new[] { "alien", "Alien", "1979", "Ridley Scott", "Horror" }, new[] { "the godfather", "The Godfather", "1972", "Francis Ford Coppola", "" } })
+            {
+                Movie movie = AddMovie(film[0], NewFile(film[0] + ".avi"));
+                TaskDialogFetchInfo dialog = new TaskDialogFetchInfo(movie);
+                DialogResult result = Show(dialog, delegate { Find<Button>(dialog, "buttonAccept").PerformClick(); });
+
+                Movie saved = Reload(movie);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(new object[] { film[1], int.Parse(film[2]), film[3], film[4] }, new object[] { saved.Title, saved.Year, saved.Director, String.Join(",", saved.Genres.Select(g => g.Name)) });
+                Assert.Equal(movie.VideoInfo.FileName, saved.VideoInfo.FileName);
+                Assert.True(File.Exists(saved.Poster));
+                Assert.Equal(saved.Title, dialog.Movie.Title);
+            }
+        }
+
+        [Fact]
+        public void FetchGenres_links_known_genres_and_creates_others_only_when_set()
+        {
+            GenreBL genres = new GenreBL();
+            genres.Save(new Genre { Name = "Drama" });
+            Movie casablanca = AddMovie("casablanca", NewFile("casablanca.avi"));
+            Movie pulp = AddMovie("pulp fiction", NewFile("pulp.avi"));
+            pulp.Genres.Add(genres.GetByName("Drama"));
+            new MovieBL().UpdateGenres(pulp);
+
+            try
+            {
+                foreach (Movie movie in new[] { casablanca, pulp })
+                {
+                    Logic.Properties.Settings.Default.AddGenresAutomatically = movie == pulp;
+                    TaskDialogFetchGenres dialog = new TaskDialogFetchGenres(movie);
+                    Assert.Equal(DialogResult.OK, Show(dialog, delegate { Find<Button>(dialog, "buttonAccept").PerformClick(); }));
+                }
+            }
+            finally
+            {
+                Logic.Properties.Settings.Default.AddGenresAutomatically = false;
+            }
+
+            Assert.Equal(new[] { "Drama" }, Reload(casablanca).Genres.Select(g => g.Name));
+            Assert.Equal(new[] { "Crime", "Drama", "Thriller" }, Reload(pulp).Genres.Select(g => g.Name).OrderBy(n => n));
+            Assert.Null(genres.GetByName("Romance"));
+        }
+
+        [Fact]
+        public void FetchInfo_and_FetchGenres_offer_nothing_to_accept_for_a_title_the_web_does_not_know()
+        {
+            Movie movie = AddMovie("my holiday videos", NewFile("holiday.avi"));
+            Form[] dialogs = { new TaskDialogFetchInfo(movie), new TaskDialogFetchGenres(movie) };
+
+            foreach (Form dialog in dialogs)
+            {
+                bool enabled = true;
+                DialogResult result = Show(dialog, delegate
+                {
+                    enabled = Find<Button>(dialog, "buttonAccept").Enabled;
+                    Find<Button>(dialog, "buttonCancel").PerformClick();
+                });
+
+                Assert.False(enabled);
+                Assert.Equal(DialogResult.Cancel, result);
+            }
+            Movie saved = Reload(movie);
+            Assert.Equal("my holiday videos", saved.Title);
+            Assert.Empty(saved.Genres);
+        }
+
         [Fact]
         public void RenameFile_renames_the_file_in_its_folder_and_stores_the_path()
         {

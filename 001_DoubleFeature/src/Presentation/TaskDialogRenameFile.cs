@@ -72,9 +72,8 @@ namespace Presentation
 
                 if (renamed)
                 {
-                    movie.VideoInfo.FileName = String.Join("|", files);
                     MovieBL bl = new MovieBL();
-                    bl.Update(movie);
+                    bl.ChangeLocation(movie, files);
                 }
             }
             else
