@@ -120,13 +120,14 @@ namespace DoubleFeature.Tests
                 Assert.Equal("A crew meets a creature.", saved.Summary);
                 Assert.Equal("Seen twice", saved.Comments);
                 Assert.Equal(new[] { "classic" }, saved.Tags.Select(t => t.Name));
-                Assert.Equal(new[] { movie.Id }, new ListBL().GetMovies(new ListBL().List().Single()).Select(m => m.Id).Where(id => id == movie.Id));
+                Assert.Contains(movie.Id, new ListBL().GetMovies(new ListBL().List().Single()).Select(m => m.Id));
                 Assert.NotEqual(oldPoster, saved.Poster);
                 Assert.True(File.Exists(saved.Poster));
                 Assert.Equal(file + "|" + part, saved.VideoInfo.FileName);
             }
             Assert.Single(new TagBL().List());
         }
+
         [Fact]
         public void FetchInfo_saves_the_film_found_with_its_poster_and_known_genres()
         {
