@@ -506,6 +506,7 @@ namespace DataAccess
 				// every row.
 				entity.Year = Convert.ToInt32(reader["movie_year"]);
 				entity.Rating = Convert.ToInt32(reader["movie_rating"]);
+				entity.Views = Convert.ToInt32(reader["movie_views"]);
 				entity.Poster = reader["movie_poster_path"].ToString();
 				entity.Comments = reader["movie_comments"].ToString();
 				entity.Summary = reader["movie_summary"].ToString();
