@@ -49,9 +49,8 @@ namespace DoubleFeature.Tests
 
         private static string[] WaitForLog(string log)
         {
-            for (int i = 0; i < 100 && !File.Exists(log); i++)
+            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length > 0); i++)
                 Thread.Sleep(100);
-            Thread.Sleep(100);
             return File.ReadAllLines(log);
         }
 
@@ -155,7 +154,6 @@ namespace DoubleFeature.Tests
             {
                 Settings.Default.PostersToDelete.Clear();
                 Settings.Default.PostersToDelete.AddRange(queued);
-                Settings.Default.Save();
             }
         }
 
@@ -178,7 +176,6 @@ namespace DoubleFeature.Tests
             {
                 Settings.Default.PostersToDelete.Clear();
                 Settings.Default.PostersToDelete.AddRange(queued);
-                Settings.Default.Save();
             }
         }
 
