@@ -75,6 +75,21 @@ namespace Presentation {
             this.pictureBoxPoster.Tag = entity.Poster;
         }
 
+        public Movie GetMovie() {
+            // The edited values are written back to the movie in Tag; its poster and video are
+            // already kept there.
+            var entity = (Movie)this.Tag;
+            entity.Title = this.textBoxTitle.Text.Trim();
+            int year;
+            if (int.TryParse(this.textBoxYear.Text.Trim(), out year))
+                entity.Year = year;
+            entity.Director = this.textBoxDirector.Text.Trim();
+            entity.TagLine = this.textBoxTagline.Text.Trim();
+            this.checkedListBoxGenres_Leave(this, EventArgs.Empty);
+            entity.Rating = this.ratingControlRating.RatingValue;
+            return entity;
+        }
+
         private void comboBoxMovieSuggestions_SelectedIndexChanged(object sender, EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
             if (this.comboBoxMovieSuggestions.SelectedValue != null) {
