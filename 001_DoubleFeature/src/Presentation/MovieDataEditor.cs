@@ -67,7 +67,10 @@ namespace Presentation {
             // If the download fails, a warning is shown and the old image stays. The location and
             // poster Tag are still set.
             try {
-                pictureBoxPoster.Image = Image.FromStream(WebRequest.Create(entity.Poster).GetResponse().GetResponseStream());
+                // The response is closed, or each poster would hold one of the two connections
+                // allowed per host and the third download would wait. The copy outlives the stream.
+                using (var response = WebRequest.Create(entity.Poster).GetResponse())
+                    pictureBoxPoster.Image = new System.Drawing.Bitmap(Image.FromStream(response.GetResponseStream()));
             } catch (Exception) {
                 MessageBox.Show("Unable to get poster.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Entities;
+using Logic;
+using Presentation;
+using Xunit;
+
+namespace DoubleFeature.Tests
+{
+    /// <summary>
+    /// Adding movies as Main does it: files through the three add steps, a directory, and the
+    /// scan of the catalogue's folders, over the web stand-in.
+    /// </summary>
+    public class AddingMoviesTests : Catalogue, IDisposable
+    {
+        private readonly MovieBL bl = new MovieBL();
+        private readonly bool upgraded = Logic.Properties.Settings.Default.UpgradedDatabase;
+        private readonly Main main;
+        private readonly string films;
+
+        public AddingMoviesTests()
+        {
+            // No upgrade dialog: the fresh catalogue has the current schema.
+            Logic.Properties.Settings.Default.UpgradedDatabase = true;
+            main = new Main();
+            main.Show();
+            films = Directory.CreateDirectory(Path.Combine(Home, "films")).FullName;
+        }
+
+        public new void Dispose()
+        {
+            main.Dispose();
+            Logic.Properties.Settings.Default.UpgradedDatabase = upgraded;
+            base.Dispose();
+        }
+
+        private string NewFile(string name)
+        {
+            string path = Path.Combine(films, name);
+            File.WriteAllText(path, name);
+            return path;
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+        }
+
+        /// <summary>
+        /// Calls one of Main's own event handlers, as a click would.
+        /// </summary>
+        private void Click(string handler)
+        {
+            typeof(Main).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static void Press(Form form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs action, answering message boxes OK (their texts are returned), pressing the accept
+        /// button of Main's file and folder dialogs and handing step 1 and step 2 to step. Step 3
+        /// runs by itself.
+        /// </summary>
+        private static List<string> Answer(Action<Form> step, Action action)
+        {
+            var messages = new List<string>();
+            Ui.WhileModal(delegate(Form form)
+            {
+                if (Ui.IsMessageBox(form))
+                {
+                    messages.Add(Ui.Message(form));
+                    form.DialogResult = DialogResult.OK;
+                }
+                else if (!(form is TaskDialogAddMovieStep3))
+                    // After this tick, so that the windows this opens get ticks too.
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        if (form is TaskDialogAddMovieStep1 || form is TaskDialogAddMovieStep2)
+                            step(form);
+                        else
+                            form.AcceptButton.PerformClick();
+                    });
+            }, action);
+            return messages;
+        }
+
+        /// <summary>
+        /// Main's add button with the given files chosen in its file dialog.
+        /// </summary>
+        private List<string> AddFiles(Action<Form> step, params string[] names)
+        {
+            var files = Field<OpenFileDialog>("openFileDialogAddMovies");
+            files.InitialDirectory = films;
+            files.FileName = string.Join(" ", names.Select(name => "\"" + Path.GetFileName(NewFile(name)) + "\""));
+            return Answer(step, delegate { Click("toolStripSplitButtonAdd_ButtonClick"); });
+        }
+
+        [Fact]
+        public void TwoFilesGoThroughTheThreeStepsAndAreSavedWithTheirEditedDataAndLocalPosters()
+        {
+            new GenreBL().Save(new Genre { Name = "Horror" });
+
+            var messages = AddFiles(delegate(Form form)
+            {
+                if (form is TaskDialogAddMovieStep1)
+                    Press(form, "buttonOK");
+                else
+                {
+                    Find<TextBox>(form, "textBoxTagline").Text = "In space no one can hear you scream";
+                    Find<RatingControl>(form, "ratingControlRating").RatingValue = 4;
+                    Press(form, "buttonNext");
+                    Press(form, "buttonAdd");
+                }
+            }, "alien.avi", "casablanca.mkv");
+
+            Assert.Equal(new[] { "Your movies were added" }, messages);
+            var saved = bl.GetLastMovies(0);
+            Assert.Equal(new[] { "Casablanca", "Alien" }, saved.Select(m => m.Title));
+            Assert.Equal(new[] { 1942, 1979 }, saved.Select(m => m.Year));
+            Assert.Equal(new[] { "Michael Curtiz", "Ridley Scott" }, saved.Select(m => m.Director));
+            Assert.Equal(new[] { "", "In space no one can hear you scream" }, saved.Select(m => m.TagLine));
+            Assert.Equal(new[] { 0, 4 }, saved.Select(m => m.Rating));
+            Assert.Equal(new[] { "", "Horror" }, saved.Select(m => string.Join(",", m.Genres.Select(g => g.Name))));
+            Assert.Equal(new[] { Path.Combine(films, "casablanca.mkv"), Path.Combine(films, "alien.avi") }, saved.Select(m => m.VideoInfo.FileName));
+            Assert.All(saved, m => Assert.Equal(Path.Combine(Home, "Movies Posters"), Path.GetDirectoryName(m.Poster)));
+            Assert.All(saved, m => Assert.True(File.Exists(m.Poster)));
+            Assert.Equal(saved.Select(m => m.Id), Field<List<Movie>>("movieCollection").Select(m => m.Id));
+        }
+
+        [Fact]
+        public void StepOneCancelledAddsNothingAndTheSecondOptionAddsWithTheWebDataWithoutStepTwo()
+        {
+            var shown = new List<Form>();
+            AddFiles(delegate(Form form)
+            {
+                shown.Add(form);
+                Press(form, "buttonCancel");
+            }, "alien.avi");
+            Assert.Empty(bl.GetLastMovies(0));
+
+            var messages = AddFiles(delegate(Form form)
+            {
+                shown.Add(form);
+                Find<RadioButton>(form, "radioButtonAddNow").Checked = true;
+                Press(form, "buttonOK");
+            }, "alien.avi");
+
+            Assert.Equal(new[] { "Your movie was added" }, messages);
+            Assert.All(shown, form => Assert.IsType<TaskDialogAddMovieStep1>(form));
+            var saved = Assert.Single(bl.GetLastMovies(0));
+            Assert.Equal(new object[] { "Alien", 1979, "Ridley Scott" }, new object[] { saved.Title, saved.Year, saved.Director });
+            Assert.True(File.Exists(saved.Poster));
+        }
+
+        [Fact]
+        public void StepTwoKeepsWhatWasTypedForAMovieWhenGoingBackToIt()
+        {
+            string typed = null;
+            AddFiles(delegate(Form form)
+            {
+                if (form is TaskDialogAddMovieStep1)
+                    Press(form, "buttonOK");
+                else
+                {
+                    Find<TextBox>(form, "textBoxTitle").Text = "Alien (director's cut)";
+                    Press(form, "buttonNext");
+                    Press(form, "buttonBack");
+                    typed = Find<TextBox>(form, "textBoxTitle").Text;
+                    Press(form, "buttonNext");
+                    Press(form, "buttonAdd");
+                }
+            }, "alien.avi", "casablanca.mkv");
+
+            Assert.Equal("Alien (director's cut)", typed);
+            Assert.Equal(new[] { "Casablanca", "Alien (director's cut)" }, bl.GetLastMovies(0).Select(m => m.Title));
+        }
+
+        [Fact]
+        public void AddingADirectoryAddsOnlyItsVideoFilesAndAFolderWithoutAnyAddsNothing()
+        {
+            var messages = new List<string>();
+            var folders = Field<FolderBrowserDialog>("folderBrowserDialogAddFolder");
+            NewFile("alien.avi");
+            NewFile("casablanca.mkv");
+            NewFile("casablanca.txt");
+            string notes = Directory.CreateDirectory(Path.Combine(Home, "notes")).FullName;
+            File.WriteAllText(Path.Combine(notes, "alien.txt"), "notes");
+
+            foreach (string folder in new[] { notes, films })
+            {
+                folders.SelectedPath = folder;
+                messages.AddRange(Answer(null, delegate { Click("toolStripMenuItemAddDirectory_Click"); }));
+                if (folder == notes)
+                    Assert.Empty(bl.GetLastMovies(0));
+            }
+
+            Assert.Equal(new[] { "Your movies were added" }, messages);
+            var saved = bl.GetLastMovies(0);
+            Assert.Equal(new[] { "Alien", "Casablanca" }, saved.Select(m => m.Title).OrderBy(t => t));
+            Assert.All(saved, m => Assert.True(File.Exists(m.Poster)));
+            Assert.Equal(saved.Select(m => m.Id), Field<List<Movie>>("movieCollection").Select(m => m.Id));
+        }
+
+        [Fact]
+        public void ScanAddsTheNewVideoFilesOfTheCataloguesFoldersAndShowsThem()
+        {
+            Assert.True(bl.Save(bl.Create(new Video(NewFile("alien.avi")), false, false)));
+            NewFile("casablanca.mkv");
+            NewFile("the.godfather.1972.avi");
+            NewFile("casablanca.txt");
+            var scan = Field<ToolStripButton>("toolStripButtonScanDirectories");
+
+            var messages = Ui.Answer(DialogResult.Yes, delegate
+            {
+                Click("toolStripButtonScanDirectories_Click");
+                while (!scan.Enabled)
+                    Application.DoEvents();
+            });
+
+            Assert.Equal(new[] { "2 movies have been added." + Environment.NewLine + "Do you want to see them?" }, messages);
+            var added = bl.GetLastMovies(2);
+            Assert.Equal(new[] { "Casablanca", "The Godfather" }, added.Select(m => m.Title).OrderBy(t => t));
+            Assert.All(added, m => Assert.True(File.Exists(m.Poster)));
+            Assert.Equal(3, bl.GetLastMovies(0).Count);
+            Assert.Equal("Results of scanning", Field<ToolStripLabel>("labelListViewHeader").Text);
+            Assert.Equal(added.Select(m => m.Id), Field<List<Movie>>("movieCollection").Select(m => m.Id));
+        }
+    }
+}
