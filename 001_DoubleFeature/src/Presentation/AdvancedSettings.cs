@@ -19,9 +19,6 @@ namespace Presentation
         private PictureBox pictureBox1;
         private Button buttonSelectPlayer;
         private TextBox textBoxPlayerPath;
-        // Stands for Logic.Properties.Settings, which the Settings form of this namespace would hide;
-        // Settings.Default below reaches the stored settings through it.
-        private static readonly Logic.Properties.Settings Settings = Logic.Properties.Settings.Default;
 
         public AdvancedSettings()
         {
@@ -34,10 +31,10 @@ namespace Presentation
         /// </summary>
         private void AdvancedSettings_Load(object sender, EventArgs e)
         {
-            this.textBoxPlayerPath.Text = Settings.Default.PlayerPath;
-            this.checkBoxSeekOriginalMovieTitle.Checked = Settings.Default.SeekOriginalName;
-            this.checkBoxAddGenresAutomatically.Checked = Settings.Default.AddGenresAutomatically;
-            this.checkBoxDeletePosters.Checked = Settings.Default.DeletePostersAtClose;
+            this.textBoxPlayerPath.Text = Logic.Properties.Settings.Default.PlayerPath;
+            this.checkBoxSeekOriginalMovieTitle.Checked = Logic.Properties.Settings.Default.SeekOriginalName;
+            this.checkBoxAddGenresAutomatically.Checked = Logic.Properties.Settings.Default.AddGenresAutomatically;
+            this.checkBoxDeletePosters.Checked = Logic.Properties.Settings.Default.DeletePostersAtClose;
         }
 
         private void buttonSelectPlayer_Click(object sender, EventArgs e)
@@ -163,10 +160,10 @@ namespace Presentation
         public void SetProperties()
         {
             // Trimmed so that spaces around a typed path are not stored.
-            Settings.Default.PlayerPath = this.textBoxPlayerPath.Text.Trim();
-            Settings.Default.SeekOriginalName = this.checkBoxSeekOriginalMovieTitle.Checked;
-            Settings.Default.AddGenresAutomatically = this.checkBoxAddGenresAutomatically.Checked;
-            Settings.Default.DeletePostersAtClose = this.checkBoxDeletePosters.Checked;
+            Logic.Properties.Settings.Default.PlayerPath = this.textBoxPlayerPath.Text.Trim();
+            Logic.Properties.Settings.Default.SeekOriginalName = this.checkBoxSeekOriginalMovieTitle.Checked;
+            Logic.Properties.Settings.Default.AddGenresAutomatically = this.checkBoxAddGenresAutomatically.Checked;
+            Logic.Properties.Settings.Default.DeletePostersAtClose = this.checkBoxDeletePosters.Checked;
         }
     }
 }
