@@ -80,7 +80,7 @@ namespace Presentation {
 
         public Movie GetMovie() {
             // The edited values are written back to the movie in Tag; its poster and video are
-            // already kept there.
+            // already kept there. A year that is not a number leaves the movie's year as it was.
             var entity = (Movie)this.Tag;
             entity.Title = this.textBoxTitle.Text.Trim();
             int year;
