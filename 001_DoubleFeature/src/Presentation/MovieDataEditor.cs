@@ -67,12 +67,30 @@ namespace Presentation {
             // If the download fails, a warning is shown and the old image stays. The location and
             // poster Tag are still set.
             try {
-                pictureBoxPoster.Image = Image.FromStream(WebRequest.Create(entity.Poster).GetResponse().GetResponseStream());
+                // The response is closed, or each poster would hold one of the two connections
+                // allowed per host and the third download would wait. The copy outlives the stream.
+                using (var response = WebRequest.Create(entity.Poster).GetResponse())
+                    pictureBoxPoster.Image = new System.Drawing.Bitmap(Image.FromStream(response.GetResponseStream()));
             } catch (Exception) {
                 MessageBox.Show("Unable to get poster.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             this.labelLocation.Text = "Location: " + entity.VideoInfo.FileName;
             this.pictureBoxPoster.Tag = entity.Poster;
+        }
+
+        public Movie GetMovie() {
+            // The edited values are written back to the movie in Tag; its poster and video are
+            // already kept there. A year that is not a number leaves the movie's year as it was.
+            var entity = (Movie)this.Tag;
+            entity.Title = this.textBoxTitle.Text.Trim();
+            int year;
+            if (int.TryParse(this.textBoxYear.Text.Trim(), out year))
+                entity.Year = year;
+            entity.Director = this.textBoxDirector.Text.Trim();
+            entity.TagLine = this.textBoxTagline.Text.Trim();
+            this.checkedListBoxGenres_Leave(this, EventArgs.Empty);
+            entity.Rating = this.ratingControlRating.RatingValue;
+            return entity;
         }
 
         private void comboBoxMovieSuggestions_SelectedIndexChanged(object sender, EventArgs e) {
