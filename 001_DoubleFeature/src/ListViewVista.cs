@@ -1,7 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-public class ListViewVista : ListView
+namespace Double_Feature
+{
+public class TreeViewVista : TreeView
 {
     /// <summary>
     /// Tweaks listview CreateParams by adding an extra window style bit.
@@ -35,4 +37,5 @@ public class ListViewVista : ListView
         NativeMethods.SetWindowTheme(this.Handle, "explorer", null);
 
     }
+}
 }

@@ -35,7 +35,7 @@ namespace Double_Feature
             this.textBoxAddGenre = new System.Windows.Forms.TextBox();
             this.comboBoxMovieSuggestions = new System.Windows.Forms.ComboBox();
             this.checkedListBoxGenres = new System.Windows.Forms.CheckedListBox();
-            this.ratingControlRating = new Double_Feature.RatingControl();
+            this.ratingControlRating = new Presentation.RatingControl();
             this.textBoxTagline = new System.Windows.Forms.TextBox();
             this.textBoxDirector = new System.Windows.Forms.TextBox();
             this.textBoxYear = new System.Windows.Forms.TextBox();
@@ -297,7 +297,7 @@ namespace Double_Feature
         public System.Windows.Forms.PictureBox pictureBoxPoster;
         private System.Windows.Forms.GroupBox groupBoxMovieData;
         public System.Windows.Forms.CheckedListBox checkedListBoxGenres;
-        public RatingControl ratingControlRating;
+        public Presentation.RatingControl ratingControlRating;
         public System.Windows.Forms.TextBox textBoxTagline;
         public System.Windows.Forms.TextBox textBoxDirector;
         public System.Windows.Forms.TextBox textBoxYear;

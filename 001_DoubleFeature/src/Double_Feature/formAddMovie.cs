@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
+using Entities;
 
 namespace Double_Feature {
   public partial class formAddMovie : Form {

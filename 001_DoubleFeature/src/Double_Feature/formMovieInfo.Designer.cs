@@ -34,7 +34,7 @@ namespace Double_Feature
 			this.labelComicTags = new System.Windows.Forms.Label();
 			this.textBoxComicTags = new System.Windows.Forms.TextBox();
 			this.textBoxComicYear = new System.Windows.Forms.TextBox();
-			this.ratingControlComicRating = new Double_Feature.RatingControl();
+			this.ratingControlComicRating = new Presentation.RatingControl();
 			this.textBoxComicSinopsis = new System.Windows.Forms.TextBox();
 			this.labelComicSinopsis = new System.Windows.Forms.Label();
 			this.labelComicPubDate = new System.Windows.Forms.Label();
@@ -412,7 +412,7 @@ namespace Double_Feature
 		private System.Windows.Forms.Label labelComicPubDate;
 		private System.Windows.Forms.TextBox textBoxComicSinopsis;
 		private System.Windows.Forms.Label labelComicSinopsis;
-		private RatingControl ratingControlComicRating;
+		private Presentation.RatingControl ratingControlComicRating;
 		private System.Windows.Forms.PictureBox pictureBoxComicCover;
 		private System.Windows.Forms.TextBox textBoxComicYear;
 		private System.Windows.Forms.Label labelComicTags;

@@ -363,7 +363,7 @@ namespace Double_Feature
             
             if (openFileDialogMovies.FileNames.Length > 0 && openFileDialogMovies.FileName != "" && Resultado == System.Windows.Forms.DialogResult.OK)
             {
-                frmAgregar Formulario = new frmAgregar(this, openFileDialogMovies.FileNames);
+                formAddMovie Formulario = new formAddMovie(openFileDialogMovies.FileNames);
                 Formulario.ShowDialog();
             }
         }
@@ -380,7 +380,7 @@ namespace Double_Feature
 
         private void toolbtnAddSmartList_Click(object sender, EventArgs e)
         {
-            frmAgregarSmartList Formulario = new frmAgregarSmartList();
+            formAddSmartList Formulario = new formAddSmartList();
             Formulario.ShowDialog(this);
         }
         
@@ -464,7 +464,7 @@ namespace Double_Feature
                 PeliculasEditar[i] = Movies[listViewMovies.SelectedIndices[i]];
             }
 
-            frmEditar Formulario = new frmEditar(PeliculasEditar);
+            formEditMovie Formulario = new formEditMovie(PeliculasEditar);
             Formulario.ShowDialog(this);
         }
 
@@ -693,7 +693,7 @@ namespace Double_Feature
 
         private void toolstripmenuEditarSmartList_Click(object sender, EventArgs e)
         {
-            frmAgregarSmartList Formulario = new frmAgregarSmartList(true, Smartlists[Convert.ToInt32(nodeSelected.Name.Replace("smartlist:", ""))]);
+            formAddSmartList Formulario = new formAddSmartList(true, Smartlists[Convert.ToInt32(nodeSelected.Name.Replace("smartlist:", ""))]);
             Formulario.ShowDialog(this);
         }
 
@@ -712,7 +712,7 @@ namespace Double_Feature
             if (listViewMovies.SelectedItems.Count < 1)
                 return;
 
-            frmMoviePoster Formulario = new frmMoviePoster(Movies[listViewMovies.SelectedIndices[0]].Title, Movies[listViewMovies.SelectedIndices[0]].Poster);
+            formMoviePoster Formulario = new formMoviePoster(Movies[listViewMovies.SelectedIndices[0]].Title, Movies[listViewMovies.SelectedIndices[0]].Poster);
             Formulario.ShowDialog();
         }
 
@@ -773,13 +773,13 @@ namespace Double_Feature
 
         private void toolStripMenuItemOtherOptionsAddSmartlist_Click(object sender, EventArgs e)
         {
-            frmAgregarSmartList Formulario = new frmAgregarSmartList();
+            formAddSmartList Formulario = new formAddSmartList();
             Formulario.ShowDialog(this);
         }
 
         private void toolStripMenuItemOtherOptionsAddGenre_Click(object sender, EventArgs e)
         {
-            frmAgregarGenero Formulario = new frmAgregarGenero();
+            formAddGenre Formulario = new formAddGenre();
             Formulario.ShowDialog(this);
         }
 

@@ -12,6 +12,7 @@ using System.Net;
 using System.IO;
 using System.Xml;
 using System.Text.RegularExpressions;
+using Entities;
 
 namespace Double_Feature
 {

@@ -20,6 +20,14 @@ namespace Presentation
             }
         }
 
+        /// <summary>
+        /// The rating, as the older Double_Feature forms read it.
+        /// </summary>
+        public int Value
+        {
+            get { return ratingValue; }
+        }
+
         public RatingControl()
         {
             DoubleBuffered = true;

@@ -33,5 +33,41 @@ namespace Double_Feature.Properties {
                 this["user_lang"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string player_path {
+            get {
+                return ((string)(this["player_path"]));
+            }
+            set {
+                this["player_path"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool SeekOriginalName {
+            get {
+                return ((bool)(this["SeekOriginalName"]));
+            }
+            set {
+                this["SeekOriginalName"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" />")]
+        public global::System.Collections.Specialized.StringCollection posterstodelete {
+            get {
+                return ((global::System.Collections.Specialized.StringCollection)(this["posterstodelete"]));
+            }
+            set {
+                this["posterstodelete"] = value;
+            }
+        }
     }
 }
