@@ -58,6 +58,30 @@ namespace DoubleFeature.Tests
             }
         }
 
+        /// <summary>
+        /// The control of that name anywhere under parent.
+        /// </summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// A private field of a form or control, such as a dialog or an image list it holds.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Calls one of the owner's own event handlers, as a click or key press would.
+        /// </summary>
+        public static void Raise(object owner, string handler, EventArgs e)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, e });
+        }
+
         public static bool IsMessageBox(Form form)
         {
             return MessageField(form) != null;

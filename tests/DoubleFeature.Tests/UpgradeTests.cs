@@ -1,9 +1,12 @@
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DataAccess;
 using Entities;
 using Logic;
+using Presentation;
 using Xunit;
 
 namespace DoubleFeature.Tests
@@ -24,7 +27,8 @@ namespace DoubleFeature.Tests
                     + "CREATE TABLE genres (genre_id INTEGER PRIMARY KEY AUTOINCREMENT, genre_name TEXT);"
                     + "CREATE TABLE tags (tag_id INTEGER PRIMARY KEY AUTOINCREMENT, tag_name TEXT);"
                     + "CREATE TABLE relationships (relationship_id INTEGER PRIMARY KEY AUTOINCREMENT, movie_id INTEGER, relationship_element INTEGER, relationship_type TEXT);"
-                    + "INSERT INTO movies (movie_title, movie_year, movie_genre, movie_rating, movie_dimension) VALUES ('Heat', 1995, 'Crime,Drama', 4, '640x480');", conn).ExecuteNonQuery();
+                    + "INSERT INTO movies (movie_title, movie_year, movie_genre, movie_rating, movie_dimension) VALUES ('Heat', 1995, 'Crime,Drama', 4, '640x480');"
+                    + "INSERT INTO genres (genre_name) VALUES ('Crime');", conn).ExecuteNonQuery();
             }
         }
 
@@ -45,6 +49,65 @@ namespace DoubleFeature.Tests
                 conn.Open();
                 Assert.Equal("0", new SQLiteCommand("SELECT movie_views FROM movies", conn).ExecuteScalar().ToString());
             }
+        }
+
+        /// <summary>
+        /// Accepts the upgrade dialog as the first start shows it, answering its message box.
+        /// </summary>
+        private static DialogResult Upgrade(List<string> messages)
+        {
+            bool upgraded = Logic.Properties.Settings.Default.UpgradedDatabase;
+            Logic.Properties.Settings.Default.UpgradedDatabase = false;
+            try
+            {
+                using (TaskDialogUpgradeDatabase dialog = new TaskDialogUpgradeDatabase())
+                {
+                    DialogResult result = DialogResult.None;
+                    Ui.WhileModal(delegate(Form form)
+                    {
+                        if (Ui.IsMessageBox(form))
+                        {
+                            messages.Add(Ui.Message(form));
+                            form.DialogResult = DialogResult.OK;
+                        }
+                        else
+                            form.BeginInvoke((MethodInvoker)delegate { Ui.Find<Button>(form, "buttonAccept").PerformClick(); });
+                    }, delegate { result = dialog.ShowDialog(); });
+                    messages.Add(Logic.Properties.Settings.Default.UpgradedDatabase.ToString());
+                    return result;
+                }
+            }
+            finally
+            {
+                Logic.Properties.Settings.Default.UpgradedDatabase = upgraded;
+            }
+        }
+
+        [Fact]
+        public void Upgrade_dialog_links_the_old_genres_clears_them_and_adds_the_columns()
+        {
+            new GenreBL().Save(new Genre { Name = "Drama" });
+            var messages = new List<string>();
+
+            Assert.Equal(DialogResult.OK, Upgrade(messages));
+
+            Assert.Equal(new[] { "Database upgraded successfully", "True" }, messages);
+            Movie heat = new MovieBL().GetLastMovies(0).Single();
+            Assert.Equal(new[] { "Crime", "Drama" }, heat.Genres.Select(g => g.Name));
+            Assert.Empty(new MovieBL().ListMoviesOldWay().Single().Genres);
+            Assert.True(new Helper().IsDatabaseUpgraded());
+        }
+
+        [Fact]
+        public void Upgrade_dialog_keeps_the_old_genres_when_one_is_not_found()
+        {
+            var messages = new List<string>();
+
+            Assert.Equal(DialogResult.Cancel, Upgrade(messages));
+
+            Assert.Equal(new[] { "There was an error upgrading the database.", "False" }, messages);
+            Assert.Equal(new[] { "Crime", "Drama" }, new MovieBL().ListMoviesOldWay().Single().Genres.Select(g => g.Name));
+            Assert.False(new Helper().IsDatabaseUpgraded());
         }
     }
 }
