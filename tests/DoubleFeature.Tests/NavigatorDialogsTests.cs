@@ -96,6 +96,29 @@ namespace DoubleFeature.Tests
             Assert.Equal(new[] { "Heat", "Memento" }, new SmartlistBL().GetMovies(smartlist).Select(m => m.Title).OrderBy(t => t));
         }
 
+        /// <summary>
+        /// A genre row names the genre; the smartlist finds the movies linked to it.
+        /// </summary>
+        [Fact]
+        public void Add_smartlist_finds_the_movies_of_the_genre_a_row_names()
+        {
+            MovieDAL movies = new MovieDAL();
+            movies.Save(new Movie { Title = "Heat" });
+            movies.Save(new Movie { Title = "Alien" });
+            new GenreBL().Save(new Genre { Name = "Crime" });
+            movies.AddGenre(movies.Search("Heat").Single(), new GenreBL().GetByName("Crime"));
+
+            Add(new TaskDialogAddSmartlist(), "Crime films", new List<string>(), delegate(Form form)
+            {
+                var genre = (Double_Feature.SmartlistCriteriaField)form.Controls.Find("flowLayoutPanelCriteria", true)[0].Controls[0];
+                genre.comboBoxField.SelectedItem = "Genre";
+                genre.comboBoxCriteria.SelectedItem = "is";
+                genre.textBoxValue.Text = "Crime";
+            });
+
+            Assert.Equal(new[] { "Heat" }, new SmartlistBL().GetMovies(new SmartlistBL().List().Single()).Select(m => m.Title));
+        }
+
         [Fact]
         public void Add_dialogs_refuse_an_empty_name_and_stay_open()
         {

@@ -69,6 +69,14 @@ namespace Presentation
                     criterion.Field = field.comboBoxField.Text;
                     criterion.Condition = field.comboBoxCriteria.Text;
                     criterion.Value = field.textBoxValue.Text;
+                    // Movies are linked to genres by id, which is what the criteria SQL compares,
+                    // so a genre row keeps the id of the genre it names.
+                    if (criterion.Field == "Genre")
+                    {
+                        Genre genre = new GenreBL().GetByName(criterion.Value.Trim());
+                        if (genre != null)
+                            criterion.Value = genre.Id.ToString();
+                    }
                     criterion.Operator = field.comboBoxOperator.Text;
                     smartlist.Criteria.Add(criterion);
                 }
