@@ -34,19 +34,6 @@ namespace DoubleFeature.Tests
             return new MovieDAL().List("SELECT * FROM movies").Single(m => m.Id == movie.Id);
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
-        /// Calls one of the control's own event handlers, as a click would.
-        /// </summary>
-        private static void Raise(object control, string handler, EventArgs e)
-        {
-            control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, e });
-        }
-
         /// <summary>
         /// Shows the dialog modally and lets answer work on it once it is up. The dialog is disposed
         /// after, which lets go of the message boxes it owned: Mono's finalizer of an owned form
@@ -88,25 +75,25 @@ namespace DoubleFeature.Tests
                 MovieInfo dialog = new MovieInfo(movie);
                 DialogResult result = Show(dialog, delegate
                 {
-                    Find<TextBox>(dialog, "textBoxTitle").Text = title.ToUpper();
-                    Find<TextBox>(dialog, "textBoxYear").Text = "1979";
-                    Find<TextBox>(dialog, "textBoxDirector").Text = "Ridley Scott";
-                    Find<TextBox>(dialog, "textBoxTagline").Text = "In space";
-                    Find<CheckedListBox>(dialog, "checkedListBoxGenres").SetItemChecked(0, true);
-                    Find<RatingControl>(dialog, "ratingControlRating").RatingValue = 4;
-                    Find<TextBox>(dialog, "textBoxSummary").Text = "A crew meets a creature. ";
-                    Find<TextBox>(dialog, "textBoxComments").Text = " Seen twice";
-                    Find<TextBox>(dialog, "textBoxTag").Text = "classic";
-                    Find<Button>(dialog, "buttonAddTag").PerformClick();
-                    Find<ListBox>(dialog, "listBoxOthers").SelectedIndex = 0;
-                    Find<Button>(dialog, "buttonAdd").PerformClick();
-                    Control posterPanel = Find<InfoPoster>(dialog, "infoPoster");
+                    Ui.Find<TextBox>(dialog, "textBoxTitle").Text = title.ToUpper();
+                    Ui.Find<TextBox>(dialog, "textBoxYear").Text = "1979";
+                    Ui.Find<TextBox>(dialog, "textBoxDirector").Text = "Ridley Scott";
+                    Ui.Find<TextBox>(dialog, "textBoxTagline").Text = "In space";
+                    Ui.Find<CheckedListBox>(dialog, "checkedListBoxGenres").SetItemChecked(0, true);
+                    Ui.Find<RatingControl>(dialog, "ratingControlRating").RatingValue = 4;
+                    Ui.Find<TextBox>(dialog, "textBoxSummary").Text = "A crew meets a creature. ";
+                    Ui.Find<TextBox>(dialog, "textBoxComments").Text = " Seen twice";
+                    Ui.Find<TextBox>(dialog, "textBoxTag").Text = "classic";
+                    Ui.Find<Button>(dialog, "buttonAddTag").PerformClick();
+                    Ui.Find<ListBox>(dialog, "listBoxOthers").SelectedIndex = 0;
+                    Ui.Find<Button>(dialog, "buttonAdd").PerformClick();
+                    Control posterPanel = Ui.Find<InfoPoster>(dialog, "infoPoster");
                     typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(posterPanel, new object[] {
                         new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { poster }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
-                    OpenFileDialog parts = (OpenFileDialog)dialog.GetType().GetField("openFileDialogAddAPart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    OpenFileDialog parts = Ui.Field<OpenFileDialog>(dialog, "openFileDialogAddAPart");
                     parts.FileName = part;
-                    Ui.WhileModal(delegate(Form fileDialog) { fileDialog.AcceptButton.PerformClick(); }, delegate { Raise(dialog, "linkLabelAdd_LinkClicked", null); });
-                    Find<Button>(dialog, "buttonAccept").PerformClick();
+                    Ui.WhileModal(delegate(Form fileDialog) { fileDialog.AcceptButton.PerformClick(); }, delegate { Ui.Raise(dialog, "linkLabelAdd_LinkClicked", null); });
+                    Ui.Find<Button>(dialog, "buttonAccept").PerformClick();
                 });
 
                 Movie saved = Reload(movie);
@@ -137,7 +124,7 @@ namespace DoubleFeature.Tests
             {
                 Movie movie = AddMovie(film[0], NewFile(film[0] + ".avi"));
                 TaskDialogFetchInfo dialog = new TaskDialogFetchInfo(movie);
-                DialogResult result = Show(dialog, delegate { Find<Button>(dialog, "buttonAccept").PerformClick(); });
+                DialogResult result = Show(dialog, delegate { Ui.Find<Button>(dialog, "buttonAccept").PerformClick(); });
 
                 Movie saved = Reload(movie);
                 Assert.Equal(DialogResult.OK, result);
@@ -164,7 +151,7 @@ namespace DoubleFeature.Tests
                 {
                     Logic.Properties.Settings.Default.AddGenresAutomatically = movie == pulp;
                     TaskDialogFetchGenres dialog = new TaskDialogFetchGenres(movie);
-                    Assert.Equal(DialogResult.OK, Show(dialog, delegate { Find<Button>(dialog, "buttonAccept").PerformClick(); }));
+                    Assert.Equal(DialogResult.OK, Show(dialog, delegate { Ui.Find<Button>(dialog, "buttonAccept").PerformClick(); }));
                 }
             }
             finally
@@ -188,8 +175,8 @@ namespace DoubleFeature.Tests
                 bool enabled = true;
                 DialogResult result = Show(dialog, delegate
                 {
-                    enabled = Find<Button>(dialog, "buttonAccept").Enabled;
-                    Find<Button>(dialog, "buttonCancel").PerformClick();
+                    enabled = Ui.Find<Button>(dialog, "buttonAccept").Enabled;
+                    Ui.Find<Button>(dialog, "buttonCancel").PerformClick();
                 });
 
                 Assert.False(enabled);
@@ -214,8 +201,8 @@ namespace DoubleFeature.Tests
                 TaskDialogRenameFile dialog = new TaskDialogRenameFile(movie);
                 DialogResult result = Show(dialog, delegate
                 {
-                    Find<TextBox>(dialog, "textBoxName").Text = i == 0 ? "Alien (1979)" : "Heat";
-                    Find<Button>(dialog, "buttonRename").PerformClick();
+                    Ui.Find<TextBox>(dialog, "textBoxName").Text = i == 0 ? "Alien (1979)" : "Heat";
+                    Ui.Find<Button>(dialog, "buttonRename").PerformClick();
                 });
 
                 Assert.Equal(DialogResult.OK, result);
@@ -235,10 +222,10 @@ namespace DoubleFeature.Tests
             bool open = false;
             DialogResult result = Show(dialog, delegate
             {
-                Find<TextBox>(dialog, "textBoxName").Text = "  ";
-                messages = Ui.Answer(DialogResult.OK, delegate { Find<Button>(dialog, "buttonRename").PerformClick(); });
+                Ui.Find<TextBox>(dialog, "textBoxName").Text = "  ";
+                messages = Ui.Answer(DialogResult.OK, delegate { Ui.Find<Button>(dialog, "buttonRename").PerformClick(); });
                 open = dialog.Visible && dialog.DialogResult == DialogResult.None;
-                Find<Button>(dialog, "buttonCancel").PerformClick();
+                Ui.Find<Button>(dialog, "buttonCancel").PerformClick();
             });
 
             Assert.Equal(new[] { "You need to put a name to the file" }, messages);
