@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Entities;
 using Logic;
@@ -45,27 +44,9 @@ namespace DoubleFeature.Tests
             return path;
         }
 
-        private T Field<T>(string name)
-        {
-            return (T)typeof(Main).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-        }
-
-        /// <summary>
-        /// Calls one of Main's own event handlers, as a click would.
-        /// </summary>
-        private void Click(string handler)
-        {
-            typeof(Main).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static void Press(Form form, string name)
         {
-            Find<Button>(form, name).PerformClick();
+            Ui.Find<Button>(form, name).PerformClick();
         }
 
         /// <summary>
@@ -101,10 +82,10 @@ namespace DoubleFeature.Tests
         /// </summary>
         private List<string> AddFiles(Action<Form> step, params string[] names)
         {
-            var files = Field<OpenFileDialog>("openFileDialogAddMovies");
+            var files = Ui.Field<OpenFileDialog>(main, "openFileDialogAddMovies");
             files.InitialDirectory = films;
             files.FileName = string.Join(" ", names.Select(name => "\"" + Path.GetFileName(NewFile(name)) + "\""));
-            return Answer(step, delegate { Click("toolStripSplitButtonAdd_ButtonClick"); });
+            return Answer(step, delegate { Ui.Raise(main, "toolStripSplitButtonAdd_ButtonClick", EventArgs.Empty); });
         }
 
         [Fact]
@@ -118,8 +99,8 @@ namespace DoubleFeature.Tests
                     Press(form, "buttonOK");
                 else
                 {
-                    Find<TextBox>(form, "textBoxTagline").Text = "In space no one can hear you scream";
-                    Find<RatingControl>(form, "ratingControlRating").RatingValue = 4;
+                    Ui.Find<TextBox>(form, "textBoxTagline").Text = "In space no one can hear you scream";
+                    Ui.Find<RatingControl>(form, "ratingControlRating").RatingValue = 4;
                     Press(form, "buttonNext");
                     Press(form, "buttonAdd");
                 }
@@ -136,7 +117,7 @@ namespace DoubleFeature.Tests
             Assert.Equal(new[] { Path.Combine(films, "casablanca.mkv"), Path.Combine(films, "alien.avi") }, saved.Select(m => m.VideoInfo.FileName));
             Assert.All(saved, m => Assert.Equal(Path.Combine(Home, "Movies Posters"), Path.GetDirectoryName(m.Poster)));
             Assert.All(saved, m => Assert.True(File.Exists(m.Poster)));
-            Assert.Equal(saved.Select(m => m.Id), Field<List<Movie>>("movieCollection").Select(m => m.Id));
+            Assert.Equal(saved.Select(m => m.Id), Ui.Field<List<Movie>>(main, "movieCollection").Select(m => m.Id));
         }
 
         [Fact]
@@ -153,7 +134,7 @@ namespace DoubleFeature.Tests
             var messages = AddFiles(delegate(Form form)
             {
                 shown.Add(form);
-                Find<RadioButton>(form, "radioButtonAddNow").Checked = true;
+                Ui.Find<RadioButton>(form, "radioButtonAddNow").Checked = true;
                 Press(form, "buttonOK");
             }, "alien.avi");
 
@@ -174,10 +155,10 @@ namespace DoubleFeature.Tests
                     Press(form, "buttonOK");
                 else
                 {
-                    Find<TextBox>(form, "textBoxTitle").Text = "Alien (director's cut)";
+                    Ui.Find<TextBox>(form, "textBoxTitle").Text = "Alien (director's cut)";
                     Press(form, "buttonNext");
                     Press(form, "buttonBack");
-                    typed = Find<TextBox>(form, "textBoxTitle").Text;
+                    typed = Ui.Find<TextBox>(form, "textBoxTitle").Text;
                     Press(form, "buttonNext");
                     Press(form, "buttonAdd");
                 }
@@ -191,7 +172,7 @@ namespace DoubleFeature.Tests
         public void AddingADirectoryAddsOnlyItsVideoFilesAndAFolderWithoutAnyAddsNothing()
         {
             var messages = new List<string>();
-            var folders = Field<FolderBrowserDialog>("folderBrowserDialogAddFolder");
+            var folders = Ui.Field<FolderBrowserDialog>(main, "folderBrowserDialogAddFolder");
             NewFile("alien.avi");
             NewFile("casablanca.mkv");
             NewFile("casablanca.txt");
@@ -201,7 +182,7 @@ namespace DoubleFeature.Tests
             foreach (string folder in new[] { notes, films })
             {
                 folders.SelectedPath = folder;
-                messages.AddRange(Answer(null, delegate { Click("toolStripMenuItemAddDirectory_Click"); }));
+                messages.AddRange(Answer(null, delegate { Ui.Raise(main, "toolStripMenuItemAddDirectory_Click", EventArgs.Empty); }));
                 if (folder == notes)
                     Assert.Empty(bl.GetLastMovies(0));
             }
@@ -210,7 +191,7 @@ namespace DoubleFeature.Tests
             var saved = bl.GetLastMovies(0);
             Assert.Equal(new[] { "Alien", "Casablanca" }, saved.Select(m => m.Title).OrderBy(t => t));
             Assert.All(saved, m => Assert.True(File.Exists(m.Poster)));
-            Assert.Equal(saved.Select(m => m.Id), Field<List<Movie>>("movieCollection").Select(m => m.Id));
+            Assert.Equal(saved.Select(m => m.Id), Ui.Field<List<Movie>>(main, "movieCollection").Select(m => m.Id));
         }
 
         [Fact]
@@ -220,11 +201,11 @@ namespace DoubleFeature.Tests
             NewFile("casablanca.mkv");
             NewFile("the.godfather.1972.avi");
             NewFile("casablanca.txt");
-            var scan = Field<ToolStripButton>("toolStripButtonScanDirectories");
+            var scan = Ui.Field<ToolStripButton>(main, "toolStripButtonScanDirectories");
 
             var messages = Ui.Answer(DialogResult.Yes, delegate
             {
-                Click("toolStripButtonScanDirectories_Click");
+                Ui.Raise(main, "toolStripButtonScanDirectories_Click", EventArgs.Empty);
                 while (!scan.Enabled)
                     Application.DoEvents();
             });
@@ -234,8 +215,8 @@ namespace DoubleFeature.Tests
             Assert.Equal(new[] { "Casablanca", "The Godfather" }, added.Select(m => m.Title).OrderBy(t => t));
             Assert.All(added, m => Assert.True(File.Exists(m.Poster)));
             Assert.Equal(3, bl.GetLastMovies(0).Count);
-            Assert.Equal("Results of scanning", Field<ToolStripLabel>("labelListViewHeader").Text);
-            Assert.Equal(added.Select(m => m.Id), Field<List<Movie>>("movieCollection").Select(m => m.Id));
+            Assert.Equal("Results of scanning", Ui.Field<ToolStripLabel>(main, "labelListViewHeader").Text);
+            Assert.Equal(added.Select(m => m.Id), Ui.Field<List<Movie>>(main, "movieCollection").Select(m => m.Id));
         }
     }
 }
