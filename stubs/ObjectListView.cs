@@ -141,6 +141,16 @@ namespace BrightIdeasSoftware
         }
 
         /// <summary>
+        /// A double click on a row also comes as a mouse click with two clicks, as the control
+        /// reports it on Windows; Mono's ListView reports it only as a double click.
+        /// </summary>
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            OnMouseClick(new MouseEventArgs(e.Button, 2, e.X, e.Y, e.Delta));
+        }
+
+        /// <summary>
         /// With SelectColumnsOnRightClick, a right click on the column headers offers the columns
         /// of AllColumns to show or hide.
         /// </summary>

@@ -6,8 +6,30 @@ using System.Windows.Forms;
 
 namespace VistaControls
 {
+    /// <summary>
+    /// The Windows tree view leaves the selection alone while nodes are removed (Nodes.Clear
+    /// ends with none selected); Mono's moves it to a neighbour of each selected node removed,
+    /// selecting every remaining node in turn. Those moves raise no select events here, as on
+    /// Windows.
+    /// </summary>
     public class TreeView : System.Windows.Forms.TreeView
     {
+        private bool removing;
+
+        protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
+        {
+            TreeNode selected = SelectedNode;
+            removing = selected != null && !(selected.Parent == null ? Nodes : selected.Parent.Nodes).Contains(selected);
+            if (!removing)
+                base.OnBeforeSelect(e);
+        }
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            if (!removing)
+                base.OnAfterSelect(e);
+            removing = false;
+        }
     }
 
     /// <summary>
