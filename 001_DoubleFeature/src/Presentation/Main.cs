@@ -115,6 +115,7 @@ namespace Presentation
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
                 quickInfoMovie.FillData(frm.Movie);
             }
+            frm.Dispose();
             objectListViewMovies.RefreshSelectedObjects();
         }
 
@@ -510,6 +511,7 @@ namespace Presentation
                     Close();
                     Application.Exit();
                 }
+                frmDatabase.Dispose();
             }
 
             toolStripMain.Renderer = new CustomToolStripSystemRenderer(ToolStripBorderType.Bottom);
@@ -600,6 +602,9 @@ namespace Presentation
                             }
                         }
                     }
+                    frmStep1.Dispose();
+                    frmStep2.Dispose();
+                    frmStep3.Dispose();
                 }
             }
 
@@ -642,6 +647,7 @@ namespace Presentation
                             var newMovies = bl.GetLastMovies(movies.Count);
                             UpdateListViewItems(newMovies);
                         }
+                        frmStep3.Dispose();
                     }
 
                     objectListViewMovies.ResumeLayout();
@@ -657,6 +663,7 @@ namespace Presentation
                 if (section == Section.List)
                     FillTreeView();
             }
+            frm.Dispose();
         }
 
         private void toolStripMenuItemAddSmartlist_Click(object sender, EventArgs e)
@@ -667,6 +674,7 @@ namespace Presentation
                 if (section == Section.Smartlist)
                     FillTreeView();
             }
+            frm.Dispose();
         }
 
         private void toolStripButtonSettings_Click(object sender, EventArgs e)
@@ -676,6 +684,7 @@ namespace Presentation
             {
                 FillRenamingTitleFormats();
             }
+            frm.Dispose();
         }
 
         private void toolStripTextBoxSearchBox_Enter(object sender, EventArgs e)
@@ -761,16 +770,19 @@ namespace Presentation
                     TaskDialogAddGenre frmGenre = new TaskDialogAddGenre();
                     if (frmGenre.ShowDialog() == DialogResult.OK)
                         FillTreeView();
+                    frmGenre.Dispose();
                     break;
                 case Section.List:
                     TaskDialogAddList frmList = new TaskDialogAddList();
                     if (frmList.ShowDialog() == DialogResult.OK)
                         FillTreeView();
+                    frmList.Dispose();
                     break;
                 case Section.Smartlist:
                     TaskDialogAddSmartlist frmSmartlist = new TaskDialogAddSmartlist();
                     if (frmSmartlist.ShowDialog() == DialogResult.OK)
                         FillTreeView();
+                    frmSmartlist.Dispose();
                     break;
             }
         }
@@ -974,6 +986,7 @@ namespace Presentation
                                     movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
                                     objectListViewMovies.SelectedObjects[0] = frm.Movie;
                                 }
+                                frm.Dispose();
                                 objectListViewMovies.RefreshSelectedObjects();
                             }
                         }
@@ -1089,6 +1102,7 @@ namespace Presentation
                 movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
             }
+            frm.Dispose();
             objectListViewMovies.RefreshSelectedObjects();
         }
 
@@ -1100,6 +1114,7 @@ namespace Presentation
                 movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
             }
+            frm.Dispose();
             objectListViewMovies.RefreshSelectedObjects();
         }
 
@@ -1113,6 +1128,7 @@ namespace Presentation
                 // The genre tree is rebuilt without selecting a node, so the list keeps its rows.
                 FillTreeView(false);
             }
+            frm.Dispose();
             objectListViewMovies.RefreshSelectedObjects();
         }
 
@@ -1160,6 +1176,7 @@ namespace Presentation
             TaskDialogRenameFile frm = new TaskDialogRenameFile((Movie)objectListViewMovies.SelectedObjects[0]);
             if (frm.ShowDialog() == DialogResult.OK)
                 objectListViewMovies.RefreshSelectedObjects();
+            frm.Dispose();
         }
 
         private void toolStripMenuItemSet1Star_Click(object sender, EventArgs e)
