@@ -130,7 +130,8 @@ namespace DoubleFeature.Tests
         [Fact]
         public void EachSectionListsItsItemsAndANodeShowsItsMovies()
         {
-            Movie heat = AddMovie("Heat", "02:50:00");
+            // A genre after the selected All node: leaving the Genre section removes both.
+            Movie heat = AddMovie("Heat", "02:50:00", AddGenre("Crime"));
             AddMovie("Alien", "01:57:00");
             new ListBL().Save(new MovieList { Name = "Favourites" });
             new ListBL().AddMovie(new ListBL().List()[0], heat);
@@ -209,6 +210,35 @@ namespace DoubleFeature.Tests
             int duration = list.Columns.Cast<ColumnHeader>().Single(c => c.Text == "Duration").Index;
             typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new ColumnClickEventArgs(duration) });
             Assert.Equal(new[] { "Less than 1 hour", "Less than 2 hours", "More than 2 hours" }, list.Groups.Cast<ListViewGroup>().Select(g => g.Header.Split(' ').Take(4).Aggregate((a, b) => a + " " + b)).ToArray());
+        }
+
+        [Fact]
+        public void DoubleClickAndEnterPlayTheSelectedMovie()
+        {
+            string player = settings.PlayerPath;
+            string log = Path.Combine(Home, "player.log");
+            Environment.SetEnvironmentVariable("PLAYER_LOG", log);
+            settings.PlayerPath = MovieBLTests.StubProgram("player");
+            try
+            {
+                Movie heat = AddMovie("Heat", "02:50:00");
+                Open();
+                ObjectListView list = Ui.Field<ObjectListView>(main, "objectListViewMovies");
+                list.Items[0].Selected = true;
+
+                typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                MovieBLTests.WaitForLog(log);
+                Ui.Raise(main, "objectListViewMovies_KeyDown", new KeyEventArgs(Keys.Return));
+
+                for (int i = 0; i < 100 && File.ReadAllLines(log).Length < 2; i++)
+                    Thread.Sleep(100);
+                Assert.Equal(new[] { heat.VideoInfo.FileName, heat.VideoInfo.FileName }, File.ReadAllLines(log));
+            }
+            finally
+            {
+                settings.PlayerPath = player;
+                Environment.SetEnvironmentVariable("PLAYER_LOG", null);
+            }
         }
 
         [Fact]

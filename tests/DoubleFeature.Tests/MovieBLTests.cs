@@ -42,12 +42,12 @@ namespace DoubleFeature.Tests
             return bl.GetLastMovies(1)[0];
         }
 
-        private static string StubProgram(string name)
+        internal static string StubProgram(string name)
         {
             return Environment.GetEnvironmentVariable("PATH").Split(':').Select(dir => Path.Combine(dir, name)).First(File.Exists);
         }
 
-        private static string[] WaitForLog(string log)
+        internal static string[] WaitForLog(string log)
         {
             for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length > 0); i++)
                 Thread.Sleep(100);
