@@ -68,7 +68,6 @@ namespace Logic
         public bool Save(Movie entity)
         {
             MovieDAL dal = new MovieDAL();
-            GenreDAL genreDAL = new GenreDAL();
 
             entity.Poster = StorePoster(entity.Poster);
 
@@ -79,16 +78,28 @@ namespace Logic
 
             foreach (Genre genre in entity.Genres)
             {
-                Genre stored = genreDAL.GetByName(genre.Name);
-
-                if (stored == null && Settings.Default.AddGenresAutomatically && genreDAL.Save(genre))
-                    stored = genreDAL.GetByName(genre.Name);
+                Genre stored = CatalogueGenre(genre);
 
                 if (stored != null)
                     dal.AddGenre(entity, stored);
             }
 
             return entity.Id > 0;
+        }
+
+        /// <summary>
+        /// The catalogue's genre of the same name. A genre the catalogue lacks is saved first
+        /// when AddGenresAutomatically is on; otherwise the result is null.
+        /// </summary>
+        public Genre CatalogueGenre(Genre genre)
+        {
+            GenreDAL genreDAL = new GenreDAL();
+            Genre stored = genreDAL.GetByName(genre.Name);
+
+            if (stored == null && Settings.Default.AddGenresAutomatically && genreDAL.Save(genre))
+                stored = genreDAL.GetByName(genre.Name);
+
+            return stored;
         }
 
         public bool Update(Movie entity)

@@ -55,21 +55,15 @@ namespace Presentation
         /// </summary>
         private void buttonAccept_Click(object sender, EventArgs e)
         {
-            GenreBL gbl = new GenreBL();
+            MovieBL bl = new MovieBL();
 
             foreach (Genre genre in genres)
             {
-                Genre stored = gbl.GetByName(genre.Name);
-                if (stored == null && Logic.Properties.Settings.Default.AddGenresAutomatically)
-                {
-                    if (gbl.Save(genre))
-                        stored = gbl.GetByName(genre.Name);
-                }
+                Genre stored = bl.CatalogueGenre(genre);
                 if (stored != null && !movie.Genres.Exists(g => g.Id == stored.Id))
                     movie.Genres.Add(stored);
             }
 
-            MovieBL bl = new MovieBL();
             bl.UpdateGenres(movie);
 
             DialogResult = DialogResult.OK;

@@ -94,7 +94,6 @@ namespace Presentation
         {
             Movie found = (Movie)comboBoxMovies.SelectedItem;
             MovieBL bl = new MovieBL();
-            GenreBL gbl = new GenreBL();
 
             movie.Title = found.Title;
             movie.Year = found.Year;
@@ -104,12 +103,7 @@ namespace Presentation
 
             foreach (Genre genre in found.Genres)
             {
-                Genre stored = gbl.GetByName(genre.Name);
-                if (stored == null && Logic.Properties.Settings.Default.AddGenresAutomatically)
-                {
-                    if (gbl.Save(genre))
-                        stored = gbl.GetByName(genre.Name);
-                }
+                Genre stored = bl.CatalogueGenre(genre);
                 if (stored != null && !movie.Genres.Exists(g => g.Id == stored.Id))
                     movie.Genres.Add(stored);
             }
