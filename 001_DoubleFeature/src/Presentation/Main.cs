@@ -510,6 +510,7 @@ namespace Presentation
                 {
                     Close();
                     Application.Exit();
+                    return;
                 }
                 frmDatabase.Dispose();
             }
