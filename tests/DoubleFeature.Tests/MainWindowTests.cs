@@ -242,6 +242,31 @@ namespace DoubleFeature.Tests
         }
 
         [Fact]
+        public void TheMovieMenuSetsTheRatingAndDeletesOneMovieThenTwo()
+        {
+            AddMovie("Heat", "02:50:00");
+            AddMovie("Alien", "01:57:00");
+            AddMovie("Casablanca", "01:42:00");
+            Open();
+            ObjectListView list = Ui.Field<ObjectListView>(main, "objectListViewMovies");
+
+            // The window opens with the first movie selected.
+            list.Items[0].Selected = false;
+            list.Items[2].Selected = true;
+            Ui.Raise(main, "toolStripMenuItemSet3Stars_Click", EventArgs.Empty);
+            Assert.Equal(3, new MovieBL().Search("Heat").Single().Rating);
+
+            Assert.Equal(new[] { "Are you sure you want delete this movie?" }, Ui.Answer(DialogResult.Yes, delegate { Ui.Raise(main, "toolStripMenuItemDelete_Click", EventArgs.Empty); }));
+            list.Items[0].Selected = true;
+            list.Items[1].Selected = true;
+            Assert.Equal(new[] { "Are you sure you want delete these movies?" }, Ui.Answer(DialogResult.Yes, delegate { Ui.Raise(main, "toolStripMenuItemDelete_Click", EventArgs.Empty); }));
+
+            Assert.Empty(Rows());
+            Assert.Empty(new MovieBL().GetLastMovies(0));
+            Assert.Equal("0 movies", Ui.Field<ToolStripLabel>(main, "toolStripLabelMovieCounter").Text);
+        }
+
+        [Fact]
         public void SettingsAreSavedAndReadAgain()
         {
             string player = settings.PlayerPath;
