@@ -39,8 +39,9 @@ namespace Logic
         // Returns: SELECT * FROM movies WHERE movie_title = "abc" AND movie_director LIKE "%DSA%" AND movie_year NOT LIKE "%2016%" AND movie_rating <= "3"
         public string ParseSmartListCriteria(Smartlist entity)
         {
-            // An empty StringCriteria still splits into one element, and that element has too few
-            // pieces for the indexing below.
+            // An empty StringCriteria holds no rules, so every movie matches.
+            if (entity.StringCriteria == "")
+                return "SELECT * FROM movies";
             string[] arrCriteria = entity.StringCriteria.Split(';');
             string[] arrSqlCriteriaPart = new string[arrCriteria.Length];
             List<string> genresIn = new List<string>();
@@ -213,7 +214,7 @@ namespace Logic
                 // Switching to the join changes both the SELECT and the ending. The same Contains
                 // test at the return must agree with this one, or GROUP BY would run against a
                 // query without the relationships table.
-                strSelect = "SELECT movies.* FROM movies INNER JOIN relationships ON (movies.movie_id=relationships.movie_id) WHERE relationships.relationship_type='genre' AND ";
+                strSelect = "SELECT movies.* FROM movies INNER JOIN relationships ON (movies.movie_id=relationships.movie_id) WHERE relationships.relationship_type='genre' AND (";
             } else
             {
                 strSelect = "SELECT * FROM movies WHERE ";
@@ -235,11 +236,13 @@ namespace Logic
             
             if (entity.StringCriteria.Contains("movie_genre"))
             {
-                // The HAVING count is how many distinct listed genres a movie must match. Each
-                // genre rule that ends in OR lowers it by one. For example, genres A (OR) and B
-                // (AND) give 2 - 1 = 1, so a movie with either genre passes, while A (AND) and B
-                // (AND) give 2, so both are needed.
-                return strSelect + string.Join(" ", arrSqlCriteriaPart) + strGenreFilters + " GROUP BY movies.movie_id HAVING COUNT(DISTINCT relationships.relationship_element)=" + (genresIn.Count - genreFilter);
+                // The HAVING count is how many distinct listed genres a movie must match at least.
+                // Each genre rule that ends in OR lowers it by one. For example, genres A (OR) and B
+                // (AND) give 2 - 1 = 1, so a movie with either genre or both passes, while A (AND)
+                // and B (AND) give 2, so both are needed. With only excluded genres it is 0 or less.
+                // A last rule that is not a genre rule carries no operator, so AND joins it to the
+                // genre filters. The parentheses keep an OR from escaping the genre row test.
+                return strSelect + string.Join(" ", arrSqlCriteriaPart) + (arrSqlCriteriaPart[arrCriteria.Length - 1] != "" && strGenreFilters != "" ? " AND " : "") + strGenreFilters + ") GROUP BY movies.movie_id HAVING COUNT(DISTINCT relationships.relationship_element)>=" + (genresIn.Count - genreFilter);
             } else
             {
                 return strSelect + string.Join(" ", arrSqlCriteriaPart);

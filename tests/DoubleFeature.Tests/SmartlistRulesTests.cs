@@ -11,7 +11,7 @@ namespace DoubleFeature.Tests
     /// </summary>
     public class SmartlistRulesTests : Catalogue
     {
-        private const string GenreSelect = "SELECT movies.* FROM movies INNER JOIN relationships ON (movies.movie_id=relationships.movie_id) WHERE relationships.relationship_type='genre' AND ";
+        private const string GenreSelect = "SELECT movies.* FROM movies INNER JOIN relationships ON (movies.movie_id=relationships.movie_id) WHERE relationships.relationship_type='genre' AND (";
 
         [Fact]
         public void SetStringCriteria_stores_each_rule_as_field_condition_value_operator()
@@ -44,18 +44,24 @@ namespace DoubleFeature.Tests
         {
             Smartlist smartlist = new Smartlist { StringCriteria = "movie_genre|=|1|AND;movie_genre|LIKE|O'Neil|OR;movie_genre|NOT LIKE|3|AND" };
 
-            Assert.Equal(GenreSelect + "  relationships.relationship_element IN ('1','O''Neil') AND relationships.movie_id NOT IN (SELECT relationships.movie_id FROM relationships INNER JOIN movies ON (relationships.movie_id=movies.movie_id)  WHERE relationships.relationship_type='genre' AND relationships.relationship_element IN ('3')) GROUP BY movies.movie_id HAVING COUNT(DISTINCT relationships.relationship_element)=1",
+            Assert.Equal(GenreSelect + "  relationships.relationship_element IN ('1','O''Neil') AND relationships.movie_id NOT IN (SELECT relationships.movie_id FROM relationships INNER JOIN movies ON (relationships.movie_id=movies.movie_id)  WHERE relationships.relationship_type='genre' AND relationships.relationship_element IN ('3'))) GROUP BY movies.movie_id HAVING COUNT(DISTINCT relationships.relationship_element)>=1",
                 new SmartlistBL().ParseSmartListCriteria(smartlist));
         }
 
         /// <summary>
         /// Genres {0} Drama, {1} Comedy, {2} War; a genre rule's value is the genre id, which is what
-        /// relationship_element holds.
+        /// relationship_element holds. D is also in a list, whose relationships row holds the
+        /// list's id, the same number as Drama's. No rules at all select every movie.
         /// </summary>
         [Theory]
         [InlineData("movie_genre|=|{0}|AND;movie_genre|=|{1}|AND", "A")]
         [InlineData("movie_genre|=|{1}|OR;movie_genre|=|{2}|AND", "A C D")]
+        [InlineData("movie_genre|=|{0}|OR;movie_genre|=|{1}|AND", "A B C D")]
         [InlineData("movie_genre|=|{0}|AND;movie_genre|!=|{2}|AND", "A B")]
+        [InlineData("movie_genre|!=|{2}|AND", "A B D")]
+        [InlineData("movie_genre|=|{0}|AND;movie_title|!=|B|AND", "A C")]
+        [InlineData("movie_title|=|B|OR;movie_genre|=|{0}|AND", "A B C")]
+        [InlineData("", "A B C D")]
         public void GetMovies_runs_genre_rules_on_the_catalogue(string criteria, string expected)
         {
             GenreBL genres = new GenreBL();
@@ -70,6 +76,10 @@ namespace DoubleFeature.Tests
             movies.AddGenre(b, drama);
             movies.AddGenre(c, drama); movies.AddGenre(c, war);
             movies.AddGenre(d, comedy);
+            ListBL lists = new ListBL();
+            lists.Save(new MovieList { Name = "Seen" });
+            Assert.Equal(drama.Id, lists.List()[0].Id);
+            lists.AddMovie(lists.List()[0], d);
 
             Smartlist smartlist = new Smartlist { StringCriteria = string.Format(criteria, drama.Id, comedy.Id, war.Id) };
 
