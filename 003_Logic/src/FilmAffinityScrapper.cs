@@ -39,7 +39,7 @@ namespace Logic
 
                 // The first large poster image link on the page wins; without one the default
                 // poster URL is used, so Poster is always set once the page downloads.
-                Regex rPoster = new Regex(@"http://pics\.filmaffinity\.com/(_?-?\w*)*-large\.jpg", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex rPoster = new Regex(@"http://pics\.filmaffinity\.com/[\w-]*-large\.jpg", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                 if (rPoster.IsMatch(results))
                 {
                     newMovie.Poster = rPoster.Matches(results)[0].Value;
@@ -98,9 +98,9 @@ namespace Logic
             {
                 newMovie = new Movie();
 
-                // The title goes into the query string unencoded, so spaces and symbols reach the
-                // search as typed.
-                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + title;
+                // The title is escaped, so an ampersand, hash or plus sign reaches the search as
+                // part of it.
+                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(title);
 
                 StreamReader sr = new StreamReader(Web.OpenRead(busqueda));
                 
@@ -108,7 +108,7 @@ namespace Logic
                 sr.Close();
                 sr.Dispose();
 
-                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film(_?\w*)*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film\w*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
 
                 if (rFindMovie.IsMatch(results))
                 {
@@ -116,13 +116,15 @@ namespace Logic
                     // path to the English one so the cell layout below matches.
                     string movie = rFindMovie.Matches(results)[0].Value.Trim().Replace("/es/", "/en/");
 
-                    sr = new StreamReader(new WebClient().OpenRead(movie));
+                    sr = new StreamReader(Web.OpenRead(movie));
 
                     //Extraigo todo el codigo html de la pagina de esa peli
 
                     string contenido = sr.ReadToEnd();
+                    sr.Close();
+                    sr.Dispose();
 
-                    Regex rPoster = new Regex(@"http://pics\.filmaffinity\.com/(_?-?\w*)*-large\.jpg", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                    Regex rPoster = new Regex(@"http://pics\.filmaffinity\.com/[\w-]*-large\.jpg", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                     if (rPoster.IsMatch(contenido))
                     {
                         newMovie.Poster = rPoster.Matches(contenido)[0].Value;
@@ -176,7 +178,7 @@ namespace Logic
 
             try
             {
-                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + title;
+                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(title);
 
                 StreamReader sr = new StreamReader(Web.OpenRead(busqueda));
                 
@@ -184,7 +186,7 @@ namespace Logic
                 sr.Close();
                 sr.Dispose();
 
-                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film(_?\w*)*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film\w*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                 MatchCollection mc = rFindMovie.Matches(results);
 
                 if (mc.Count > 0)

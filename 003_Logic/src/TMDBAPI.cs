@@ -29,18 +29,19 @@ namespace Logic
         private string GetPartialMovieName(string movieName)
         {
             string finalMovieName = "";
+            StreamReader sr = null;
 
             try
             {
-                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + movieName;
+                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(movieName);
 
-                StreamReader sr = new StreamReader(Web.OpenRead(busqueda));
+                sr = new StreamReader(Web.OpenRead(busqueda));
                 
                 string results = sr.ReadToEnd();
                 sr.Close();
                 sr.Dispose();
 
-                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film(_?\w*)*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film\w*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                 MatchCollection mc = rFindMovie.Matches(results);
 
                 if (mc.Count > 0)
@@ -72,6 +73,12 @@ namespace Logic
             catch (Exception)
             {
             }
+            finally
+            {
+                // A reader left open by a failed read is closed here.
+                if (sr != null)
+                    sr.Close();
+            }
 
             return finalMovieName;
         }
@@ -82,7 +89,7 @@ namespace Logic
 
             try
             {
-                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + movieName;
+                string busqueda = "http://www.google.com/cse?cx=YOUR_SEARCH_ENGINE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(movieName);
 
                 StreamReader sr = new StreamReader(Web.OpenRead(busqueda));
                 
@@ -90,7 +97,7 @@ namespace Logic
                 sr.Close();
                 sr.Dispose();
 
-                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film(_?\w*)*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex rFindMovie = new Regex(@"http://www\.filmaffinity\.com/es/film\w*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                 MatchCollection mc = rFindMovie.Matches(results);
 
                 if (mc.Count > 0)
@@ -203,7 +210,7 @@ namespace Logic
                 }
 
                 XmlDocument xmld = new XmlDocument();
-                xmld.Load("http://api.themoviedb.org/2.1/Movie.search/en/xml/" + API_KEY + "/" + finalMovieName);
+                xmld.Load("http://api.themoviedb.org/2.1/Movie.search/en/xml/" + API_KEY + "/" + Uri.EscapeDataString(finalMovieName));
 
                 XmlNodeList movieNodes = xmld.GetElementsByTagName("movie");
 

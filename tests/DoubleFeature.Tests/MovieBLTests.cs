@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Entities;
 using Logic;
 using Logic.Properties;
@@ -113,6 +114,37 @@ namespace DoubleFeature.Tests
             Assert.Equal("Robert Zemeckis", suggestion.Director);
             Assert.Equal(new[] { "Adventure", "Comedy", "Science Fiction" }, suggestion.Genres.Select(g => g.Name));
             Assert.Same(movie.VideoInfo, suggestion.VideoInfo);
+        }
+
+        /// <summary>
+        /// An ampersand or a hash in the title reaches the search as part of the title.
+        /// </summary>
+        [Theory]
+        [InlineData("Bogart & Bergman in Casablanca", "Casablanca")]
+        [InlineData("#1 The Godfather", "The Godfather")]
+        public void TitleWithAnAmpersandOrAHashFindsItsFilm(string title, string film)
+        {
+            var movie = new Movie { Title = title };
+
+            Assert.Equal(film, Assert.Single(bl.GetSuggestions(movie)).Title);
+            Assert.Equal(film, new FilmAffinityScrapper().GetMovieInfo(title).Title);
+        }
+
+        /// <summary>
+        /// A film page whose picture link has a long name without the large suffix is read at once
+        /// and keeps the default poster. The page is a file, which the scrapper's WebClient reads
+        /// as it reads the site.
+        /// </summary>
+        [Fact]
+        public void FilmPageWithALongPictureNameThatIsNotLargeIsReadAtOnce()
+        {
+            string page = Path.Combine(Home, "film.html");
+            File.WriteAllText(page, "<html><body><img src=\"http://pics.filmaffinity.com/the_good_the_bad_and_the_ugly-il_buono_il_brutto_il_cattivo-148251-small.jpg\"></body></html>");
+
+            Task<Movie> read = Task.Run(() => new FilmAffinityScrapper().GetMovieInfoFromURL(new Uri(page).AbsoluteUri));
+
+            Assert.True(read.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(DefaultPoster, read.Result.Poster);
         }
 
         [Fact]
