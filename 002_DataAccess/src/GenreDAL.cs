@@ -19,9 +19,9 @@ namespace DataAccess
         /// </summary>
         public bool Save(Genre entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
                 SQLiteCommand sqlCommand = new SQLiteCommand("INSERT INTO genres (genre_name) VALUES (?)", conn);
 
                 SQLiteParameter param = new SQLiteParameter();
@@ -38,13 +38,17 @@ namespace DataAccess
             {
                 return false;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public bool Update(Genre entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
                 SQLiteCommand sqlCommand = new SQLiteCommand("UPDATE genres SET genre_name=? WHERE genre_id=?", conn);
 
                 SQLiteParameter param1 = new SQLiteParameter();
@@ -66,6 +70,10 @@ namespace DataAccess
             {
                 return false;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -74,10 +82,9 @@ namespace DataAccess
         /// </summary>
         public bool Delete(Genre entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
-
                 //Delete the genre
                 SQLiteCommand sqlCommand = new SQLiteCommand("DELETE FROM genres WHERE genre_id=?", conn);
                 SQLiteParameter param1 = new SQLiteParameter();
@@ -100,6 +107,10 @@ namespace DataAccess
             catch (Exception e)
             {
                 return false;
+            }
+            finally
+            {
+                conn.Close();
             }
         }
 
@@ -177,16 +188,17 @@ namespace DataAccess
             SQLiteCommand sqlCommand = new SQLiteCommand("SELECT * FROM genres ORDER BY genre_id DESC LIMIT 1", conn);
             conn.Open();
 
-            SQLiteDataReader reader = sqlCommand.ExecuteReader();
+            // The reader is closed before the connection, also when the table is empty and the
+            // column access throws.
+            using (conn)
+            using (SQLiteDataReader reader = sqlCommand.ExecuteReader())
+            {
+                reader.Read();
 
-            reader.Read();
-
-            // The id is narrowed to Int32, as in List.
-            g.Id = Convert.ToInt32(reader["genre_id"]);
-            g.Name = reader["genre_name"].ToString();
-
-            reader.Close();
-            conn.Close();
+                // The id is narrowed to Int32, as in List.
+                g.Id = Convert.ToInt32(reader["genre_id"]);
+                g.Name = reader["genre_name"].ToString();
+            }
 
             return g;
         }

@@ -46,8 +46,8 @@ namespace DataAccess {
         /// row count plays no part, so an empty movies table with all columns still returns true.
         /// </summary>
         public bool IsDatabaseUpgraded() {
+            SQLiteConnection glue = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection glue = new SQLiteConnection(connectionString);
                 SQLiteCommand upgradeSchema = new SQLiteCommand("SELECT movie_comments, movie_views, movie_summary FROM movies", glue);
 
                 glue.Open();
@@ -58,6 +58,8 @@ namespace DataAccess {
                 return true;
             } catch (Exception) {
                 return false;
+            } finally {
+                glue.Close();
             }
         }
 

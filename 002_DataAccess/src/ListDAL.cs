@@ -18,8 +18,8 @@ namespace DataAccess {
         /// database.
         /// </summary>
         public bool Save(Entities.MovieList entity) {
+            SQLiteConnection db = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection db = new SQLiteConnection(connectionString);
                 SQLiteCommand saveList = new SQLiteCommand("INSERT INTO lists (list_name) VALUES (?)", db);
                 SQLiteParameter paramName = new SQLiteParameter();
                 paramName.Value = entity.Name;
@@ -32,6 +32,8 @@ namespace DataAccess {
                 return true;
             } catch (Exception) {
                 return false;
+            } finally {
+                db.Close();
             }
         }
 
@@ -62,8 +64,8 @@ namespace DataAccess {
         /// links, so the type string is what keeps the two apart.
         /// </summary>
         public bool AddMovie(Entities.MovieList entity, Entities.Movie movie) {
+            SQLiteConnection db = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection db = new SQLiteConnection(connectionString);
                 SQLiteCommand addMovie = new SQLiteCommand("INSERT INTO relationships (movie_id, relationship_element, relationship_type) VALUES (?, ?, 'list')", db);
                 SQLiteParameter paramMovie = new SQLiteParameter();
                 paramMovie.Value = movie.Id;
@@ -79,6 +81,8 @@ namespace DataAccess {
                 return true;
             } catch (Exception) {
                 return false;
+            } finally {
+                db.Close();
             }
         }
 
@@ -110,8 +114,8 @@ namespace DataAccess {
         /// Deletes the list and then every movie link that points to it.
         /// </summary>
         public bool Delete(Entities.MovieList entity) {
+            SQLiteConnection db = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection db = new SQLiteConnection(connectionString);
                 SQLiteCommand deleteList = new SQLiteCommand("DELETE FROM lists WHERE list_id=?", db);
                 SQLiteParameter paramId = new SQLiteParameter();
                 paramId.Value = entity.Id;
@@ -128,6 +132,8 @@ namespace DataAccess {
                 return true;
             } catch (Exception) {
                 return false;
+            } finally {
+                db.Close();
             }
         }
 

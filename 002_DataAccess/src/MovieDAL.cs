@@ -21,9 +21,9 @@ namespace DataAccess
 		/// </summary>
 		public bool Save(Movie entity)
 		{
+			System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 			try
 			{
-				System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 				System.Data.SQLite.SQLiteCommand dbCommand = new System.Data.SQLite.SQLiteCommand("INSERT INTO movies (movie_title, movie_director, movie_year, movie_tagline, movie_poster_path, movie_path, movie_rating, movie_summary, movie_type, movie_duration, movie_dimension) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", dbConnection);
 				
 				System.Data.SQLite.SQLiteParameter parameterTitle = new System.Data.SQLite.SQLiteParameter();
@@ -85,6 +85,10 @@ namespace DataAccess
 			catch(Exception)
 			{
 				return false;
+			}
+			finally
+			{
+				dbConnection.Close();
 			}
 		}
 		
@@ -279,9 +283,9 @@ namespace DataAccess
 		/// </summary>
 		public void RenameTitle(Movie entity)
 		{
+			System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 			try
 			{
-				System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 				System.Data.SQLite.SQLiteCommand dbCommand = new System.Data.SQLite.SQLiteCommand("UPDATE movies SET movie_title=? WHERE movie_id=?", dbConnection);
 				System.Data.SQLite.SQLiteParameter parameterTitle = new System.Data.SQLite.SQLiteParameter();
 				parameterTitle.Value = entity.Title;
@@ -299,6 +303,10 @@ namespace DataAccess
 			catch(Exception)
 			{
 			}
+			finally
+			{
+				dbConnection.Close();
+			}
 		}
 		
 		/// <summary>
@@ -308,9 +316,9 @@ namespace DataAccess
 		/// </summary>
 		public bool Delete(Movie entity)
 		{
+			System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 			try
 			{
-				System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 				System.Data.SQLite.SQLiteCommand dbCommand = new System.Data.SQLite.SQLiteCommand("DELETE FROM movies WHERE movie_id=?", dbConnection);
 				System.Data.SQLite.SQLiteParameter parameterId = new System.Data.SQLite.SQLiteParameter();
 				parameterId.Value = entity.Id;
@@ -330,6 +338,10 @@ namespace DataAccess
 			catch(Exception)
 			{
 				return false;
+			}
+			finally
+			{
+				dbConnection.Close();
 			}
 		}
 		
@@ -490,39 +502,41 @@ namespace DataAccess
 			}
 			dbConnection.Open();
 			List<Movie> entities = new List<Movie>();
-			System.Data.SQLite.SQLiteDataReader reader = dbCommand.ExecuteReader();
-			while (reader.Read())
+			using (dbConnection)
+			using (System.Data.SQLite.SQLiteDataReader reader = dbCommand.ExecuteReader())
 			{
-				// A value with no 'x' gives a single element, and reading dimension[1] then
-				// throws.
-				string[] dimension = reader["movie_dimension"].ToString().Split('x');
+				while (reader.Read())
+				{
+					// A value with no 'x' gives a single element, and reading dimension[1] then
+					// throws.
+					string[] dimension = reader["movie_dimension"].ToString().Split('x');
 				
-				Movie entity = new Movie();
-				entity.Id = Convert.ToInt32(reader["movie_id"]);
-				entity.Title = reader["movie_title"].ToString();
-				entity.Director = reader["movie_director"].ToString();
-				entity.TagLine = reader["movie_tagline"].ToString();
-				// Convert.ToInt32 throws on a NULL column, so year and rating must be stored for
-				// every row.
-				entity.Year = Convert.ToInt32(reader["movie_year"]);
-				entity.Rating = Convert.ToInt32(reader["movie_rating"]);
-				entity.Views = Convert.ToInt32(reader["movie_views"]);
-				entity.Poster = reader["movie_poster_path"].ToString();
-				entity.Comments = reader["movie_comments"].ToString();
-				entity.Summary = reader["movie_summary"].ToString();
-				// Each movie triggers two more queries, each on its own connection, while this
-				// reader is still open.
-				entity.Genres = GetGenres(entity);
-				entity.Tags = GetTags(entity);
-				// This assumes Movie creates its VideoInfo object; it is not assigned here.
-				entity.VideoInfo.FileName = reader["movie_path"].ToString();
-				entity.VideoInfo.Type = reader["movie_type"].ToString();
-				entity.VideoInfo.Duration = reader["movie_duration"].ToString();
-				entity.VideoInfo.Width = Convert.ToInt32(dimension[0]);
-				entity.VideoInfo.Height = Convert.ToInt32(dimension[1]);
-				entities.Add(entity);
+					Movie entity = new Movie();
+					entity.Id = Convert.ToInt32(reader["movie_id"]);
+					entity.Title = reader["movie_title"].ToString();
+					entity.Director = reader["movie_director"].ToString();
+					entity.TagLine = reader["movie_tagline"].ToString();
+					// Convert.ToInt32 throws on a NULL column, so year and rating must be stored for
+					// every row.
+					entity.Year = Convert.ToInt32(reader["movie_year"]);
+					entity.Rating = Convert.ToInt32(reader["movie_rating"]);
+					entity.Views = Convert.ToInt32(reader["movie_views"]);
+					entity.Poster = reader["movie_poster_path"].ToString();
+					entity.Comments = reader["movie_comments"].ToString();
+					entity.Summary = reader["movie_summary"].ToString();
+					// Each movie triggers two more queries, each on its own connection, while this
+					// reader is still open.
+					entity.Genres = GetGenres(entity);
+					entity.Tags = GetTags(entity);
+					// This assumes Movie creates its VideoInfo object; it is not assigned here.
+					entity.VideoInfo.FileName = reader["movie_path"].ToString();
+					entity.VideoInfo.Type = reader["movie_type"].ToString();
+					entity.VideoInfo.Duration = reader["movie_duration"].ToString();
+					entity.VideoInfo.Width = Convert.ToInt32(dimension[0]);
+					entity.VideoInfo.Height = Convert.ToInt32(dimension[1]);
+					entities.Add(entity);
+				}
 			}
-			dbConnection.Close();
 			return entities;
 		}
 		
@@ -668,9 +682,9 @@ namespace DataAccess
 		/// </summary>
 		public int GetLastSaved()
 		{
+			System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 			try
 			{
-				System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 				System.Data.SQLite.SQLiteCommand dbCommand = new System.Data.SQLite.SQLiteCommand("SELECT movie_id FROM movies ORDER BY movie_id DESC LIMIT 1", dbConnection);
 				dbConnection.Open();
 				System.Data.SQLite.SQLiteDataReader reader = dbCommand.ExecuteReader();
@@ -686,6 +700,10 @@ namespace DataAccess
 			catch(Exception)
 			{
 				return 0;
+			}
+			finally
+			{
+				dbConnection.Close();
 			}
 		}
 	}

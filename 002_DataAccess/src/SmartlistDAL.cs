@@ -24,9 +24,9 @@ namespace DataAccess
         /// </summary>
         public bool Save(Smartlist entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
                 // The "?" placeholders are positional, so parameters must be added in the same
                 // order as the columns they fill.
                 SQLiteCommand sqlCommand = new SQLiteCommand("INSERT INTO smartlists (smartlist_name, smartlist_criteria) VALUES (?, ?)", conn);
@@ -49,6 +49,10 @@ namespace DataAccess
             {
                 return false;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -57,9 +61,9 @@ namespace DataAccess
         /// </summary>
         public bool Update(Smartlist entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
                 SQLiteCommand sqlCommand = new SQLiteCommand("UPDATE smartlists SET smartlist_name=?, smartlist_criteria=? WHERE smartlist_id=?", conn);
 
                 SQLiteParameter param1 = new SQLiteParameter();
@@ -85,6 +89,10 @@ namespace DataAccess
             {
                 return false;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -93,9 +101,9 @@ namespace DataAccess
         /// </summary>
         public bool UpdateName(Smartlist entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
                 SQLiteCommand sqlCommand = new SQLiteCommand("UPDATE smartlists SET smartlist_name=? WHERE smartlist_id=?", conn);
 
                 SQLiteParameter param1 = new SQLiteParameter();
@@ -116,6 +124,10 @@ namespace DataAccess
             {
                 return false;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -123,9 +135,9 @@ namespace DataAccess
         /// </summary>
         public bool Delete(Smartlist entity)
         {
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             try
             {
-                SQLiteConnection conn = new SQLiteConnection(connectionString);
                 SQLiteCommand sqlCommand = new SQLiteCommand("DELETE FROM smartlists WHERE smartlist_id=?", conn);
                 SQLiteParameter param = new SQLiteParameter();
                 param.Value = entity.Id;
@@ -142,6 +154,10 @@ namespace DataAccess
             {
                 return false;
             }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         /// <summary>
@@ -156,21 +172,21 @@ namespace DataAccess
             conn.Open();
             
             List<Smartlist> smartlists = new List<Smartlist>();
-            SQLiteDataReader reader = sqlCommand.ExecuteReader();
-
-            while (reader.Read())
+            using (conn)
+            using (SQLiteDataReader reader = sqlCommand.ExecuteReader())
             {
-                Smartlist s = new Smartlist();
-                // SQLite hands back integers as 64-bit values. Convert.ToInt32 throws
-                // OverflowException for ids beyond the Int32 range.
-                s.Id = Convert.ToInt32(reader["smartlist_id"]);
-                s.Name = reader["smartlist_name"].ToString();
-                s.StringCriteria = reader["smartlist_criteria"].ToString();
+                while (reader.Read())
+                {
+                    Smartlist s = new Smartlist();
+                    // SQLite hands back integers as 64-bit values. Convert.ToInt32 throws
+                    // OverflowException for ids beyond the Int32 range.
+                    s.Id = Convert.ToInt32(reader["smartlist_id"]);
+                    s.Name = reader["smartlist_name"].ToString();
+                    s.StringCriteria = reader["smartlist_criteria"].ToString();
 
-                smartlists.Add(s);
+                    smartlists.Add(s);
+                }
             }
-
-            conn.Close();
 
             return smartlists;
         }

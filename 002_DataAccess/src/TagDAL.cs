@@ -67,8 +67,8 @@ namespace DataAccess {
         /// refers to a missing tag.
         /// </summary>
         public bool Delete(Entities.Tag entity) {
+            SQLiteConnection db = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection db = new SQLiteConnection(connectionString);
                 SQLiteCommand deleteTag = new SQLiteCommand("DELETE FROM tags WHERE tag_id=?", db);
                 SQLiteParameter paramId = new SQLiteParameter();
                 paramId.Value = entity.Id;
@@ -85,6 +85,8 @@ namespace DataAccess {
                 return true;
             } catch (Exception) {
                 return false;
+            } finally {
+                db.Close();
             }
         }
 
@@ -142,8 +144,8 @@ namespace DataAccess {
         /// share the name, only the first row read is returned.
         /// </summary>
         public Tag GetByName(string name) {
+            SQLiteConnection db = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection db = new SQLiteConnection(connectionString);
                 SQLiteCommand getTag = new SQLiteCommand("SELECT * FROM tags WHERE tag_name=?", db);
                 SQLiteParameter paramName = new SQLiteParameter();
                 paramName.Value = name;
@@ -165,6 +167,8 @@ namespace DataAccess {
                 return tag;
             } catch (Exception) {
                 return null;
+            } finally {
+                db.Close();
             }
         }
 
@@ -208,14 +212,15 @@ namespace DataAccess {
 
             db.Open();
             List<Tag> tags = new List<Tag>();
-            SQLiteDataReader res = getTags.ExecuteReader();
-            while (res.Read()) {
-                Tag temp = new Tag();
-                temp.Id = Convert.ToInt32(res["tag_id"]);
-                temp.Name = res["tag_name"].ToString();
-                tags.Add(temp);
+            using (db)
+            using (SQLiteDataReader res = getTags.ExecuteReader()) {
+                while (res.Read()) {
+                    Tag temp = new Tag();
+                    temp.Id = Convert.ToInt32(res["tag_id"]);
+                    temp.Name = res["tag_name"].ToString();
+                    tags.Add(temp);
+                }
             }
-            db.Close();
 
             return tags;
         }
