@@ -278,10 +278,9 @@ namespace DataAccess
 		}
 		
 		/// <summary>
-		/// Unlike the other updates, this gives no result: any exception is swallowed, so a failed
-		/// rename is not reported to the caller.
+		/// Like the other updates, returns false on any exception instead of throwing.
 		/// </summary>
-		public void RenameTitle(Movie entity)
+		public bool RenameTitle(Movie entity)
 		{
 			System.Data.SQLite.SQLiteConnection dbConnection = new System.Data.SQLite.SQLiteConnection(connectionString);
 			try
@@ -299,9 +298,12 @@ namespace DataAccess
 				dbConnection.Open();
 				dbCommand.ExecuteNonQuery();
 				dbConnection.Close();
+				
+				return true;
 			}
 			catch(Exception)
 			{
+				return false;
 			}
 			finally
 			{
