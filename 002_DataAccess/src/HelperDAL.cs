@@ -51,7 +51,8 @@ namespace DataAccess {
                 SQLiteCommand upgradeSchema = new SQLiteCommand("SELECT movie_comments, movie_views, movie_summary FROM movies", glue);
 
                 glue.Open();
-                if (upgradeSchema.ExecuteReader().HasRows) {
+                // The reader is closed at once: left on a row, it would keep the file locked.
+                using (upgradeSchema.ExecuteReader()) {
 
                 }
                 glue.Close();
