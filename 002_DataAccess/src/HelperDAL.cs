@@ -46,18 +46,21 @@ namespace DataAccess {
         /// row count plays no part, so an empty movies table with all columns still returns true.
         /// </summary>
         public bool IsDatabaseUpgraded() {
+            SQLiteConnection glue = new SQLiteConnection(connectionString);
             try {
-                SQLiteConnection glue = new SQLiteConnection(connectionString);
                 SQLiteCommand upgradeSchema = new SQLiteCommand("SELECT movie_comments, movie_views, movie_summary FROM movies", glue);
 
                 glue.Open();
-                if (upgradeSchema.ExecuteReader().HasRows) {
+                // The reader is closed at once: left on a row, it would keep the file locked.
+                using (upgradeSchema.ExecuteReader()) {
 
                 }
                 glue.Close();
                 return true;
             } catch (Exception) {
                 return false;
+            } finally {
+                glue.Close();
             }
         }
 
