@@ -287,12 +287,12 @@ namespace Logic
         /// The format is one of RenamingTitleFormats; {Title}, {Year} and {Director} are replaced
         /// by the movie's values, so "{Title} ({Year})" gives "Alien (1979)".
         /// </summary>
-        public void RenameTitle(Movie entity, string format)
+        public bool RenameTitle(Movie entity, string format)
         {
             entity.Title = format.Replace("{Title}", entity.Title).Replace("{Year}", entity.Year.ToString()).Replace("{Director}", entity.Director);
 
             MovieDAL dal = new MovieDAL();
-            dal.RenameTitle(entity);
+            return dal.RenameTitle(entity);
         }
 
         /// <summary>
