@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -92,6 +93,8 @@ namespace DoubleFeature.Tests
         public void TwoFilesGoThroughTheThreeStepsAndAreSavedWithTheirEditedDataAndLocalPosters()
         {
             new GenreBL().Save(new Genre { Name = "Horror" });
+            // Its name holds the web's genre, which step 2 must not check for that.
+            new GenreBL().Save(new Genre { Name = "Horror comedy" });
 
             var messages = AddFiles(delegate(Form form)
             {
@@ -176,6 +179,8 @@ namespace DoubleFeature.Tests
             NewFile("alien.avi");
             NewFile("casablanca.mkv");
             NewFile("casablanca.txt");
+            NewFile("alien.avi.srt");
+            NewFile("THE.GODFATHER.1972.AVI");
             string notes = Directory.CreateDirectory(Path.Combine(Home, "notes")).FullName;
             File.WriteAllText(Path.Combine(notes, "alien.txt"), "notes");
 
@@ -189,9 +194,45 @@ namespace DoubleFeature.Tests
 
             Assert.Equal(new[] { "Your movies were added" }, messages);
             var saved = bl.GetLastMovies(0);
-            Assert.Equal(new[] { "Alien", "Casablanca" }, saved.Select(m => m.Title).OrderBy(t => t));
+            Assert.Equal(new[] { "Alien", "Casablanca", "The Godfather" }, saved.Select(m => m.Title).OrderBy(t => t));
             Assert.All(saved, m => Assert.True(File.Exists(m.Poster)));
             Assert.Equal(saved.Select(m => m.Id), Ui.Field<List<Movie>>(main, "movieCollection").Select(m => m.Id));
+        }
+
+        [Fact]
+        public void ClosingTheAddingDialogStopsTheAddingAndReportsNoSuccess()
+        {
+            NewFile("alien.avi");
+            NewFile("casablanca.mkv");
+            NewFile("the.godfather.1972.avi");
+            Ui.Field<FolderBrowserDialog>(main, "folderBrowserDialogAddFolder").SelectedPath = films;
+            BackgroundWorker worker = null;
+            var messages = new List<string>();
+
+            Ui.WhileModal(delegate(Form form)
+            {
+                if (Ui.IsMessageBox(form))
+                {
+                    messages.Add(Ui.Message(form));
+                    form.DialogResult = DialogResult.OK;
+                }
+                else if (form is TaskDialogAddMovieStep3)
+                {
+                    worker = Ui.Field<BackgroundWorker>(form, "backgroundWorkerAddIssues");
+                    // As the close box does, while the first movie is being added.
+                    form.BeginInvoke((MethodInvoker)form.Close);
+                }
+                else
+                    form.BeginInvoke((MethodInvoker)delegate { form.AcceptButton.PerformClick(); });
+            }, delegate
+            {
+                Ui.Raise(main, "toolStripMenuItemAddDirectory_Click", EventArgs.Empty);
+                while (worker.IsBusy)
+                    Application.DoEvents();
+            });
+
+            Assert.Empty(messages);
+            Assert.InRange(bl.GetLastMovies(0).Count, 0, 1);
         }
 
         [Fact]
@@ -202,11 +243,15 @@ namespace DoubleFeature.Tests
             NewFile("the.godfather.1972.avi");
             NewFile("casablanca.txt");
             var scan = Ui.Field<ToolStripButton>(main, "toolStripButtonScanDirectories");
+            // The results are shown from another section, whose tree holds no genre.
+            TreeView sections = Ui.Field<TreeView>(main, "treeViewSections");
+            sections.SelectedNode = sections.Nodes[1];
 
             var messages = Ui.Answer(DialogResult.Yes, delegate
             {
                 Ui.Raise(main, "toolStripButtonScanDirectories_Click", EventArgs.Empty);
-                while (!scan.Enabled)
+                // Bounded: an error in the completed handler leaves the button disabled.
+                for (DateTime end = DateTime.Now.AddSeconds(60); !scan.Enabled && DateTime.Now < end; )
                     Application.DoEvents();
             });
 
@@ -216,6 +261,7 @@ namespace DoubleFeature.Tests
             Assert.All(added, m => Assert.True(File.Exists(m.Poster)));
             Assert.Equal(3, bl.GetLastMovies(0).Count);
             Assert.Equal("Results of scanning", Ui.Field<ToolStripLabel>(main, "labelListViewHeader").Text);
+            Assert.Equal(new object[] { Section.Genre, 0, "All" }, new object[] { main.Section, sections.SelectedNode.Index, Ui.Field<TreeView>(main, "treeViewNavigator").SelectedNode.Text });
             Assert.Equal(added.Select(m => m.Id), Ui.Field<List<Movie>>(main, "movieCollection").Select(m => m.Id));
         }
     }

@@ -151,6 +151,26 @@ namespace DoubleFeature.Tests
         }
 
         [Fact]
+        public void RenamingAGenreNodeSavesTheNameAndTheAllNodeKeepsItsOwn()
+        {
+            AddGenre("Drama");
+            Open();
+
+            foreach (TreeNode node in Navigator().Nodes.Cast<TreeNode>().ToArray())
+            {
+                // A click on the node, then its label edited to a new name in the edit box (Mono's
+                // edit_text_box).
+                Ui.Raise(main, "treeViewNavigator_NodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 1, node.Bounds.Y + 1));
+                node.BeginEdit();
+                ((TextBox)typeof(TreeView).GetField("edit_text_box", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Navigator())).Text = node.Text + " films";
+                node.EndEdit(false);
+            }
+
+            Assert.Equal(new[] { "All", "Drama films" }, Nodes());
+            Assert.Equal(new[] { "Drama films" }, new GenreBL().List().Select(g => g.Name));
+        }
+
+        [Fact]
         public void SearchByTitleShowsTheMatchesAndKeepsTheSection()
         {
             AddMovie("Heat", "02:50:00");

@@ -628,11 +628,13 @@ namespace Presentation
                     String[] moviesInPath = Directory.GetFiles(folderBrowserDialogAddFolder.SelectedPath);
                     for (int i = 0; i < moviesInPath.Length; i++)
                     {
-                        // Same extensions as the file dialog filter.
-                        if (moviesInPath[i].Contains(".avi") || moviesInPath[i].Contains(".divx")
-                        || moviesInPath[i].Contains(".mpg") || moviesInPath[i].Contains(".mpeg")
-                        || moviesInPath[i].Contains(".wmv") || moviesInPath[i].Contains(".mkv")
-                        || moviesInPath[i].Contains(".rmvb"))
+                        // Same extensions as the file dialog filter, in any case, matched against the
+                        // file's own extension only.
+                        string extension = Path.GetExtension(moviesInPath[i]).ToLower();
+                        if (extension == ".avi" || extension == ".divx"
+                        || extension == ".mpg" || extension == ".mpeg"
+                        || extension == ".wmv" || extension == ".mkv"
+                        || extension == ".rmvb")
                         {
                             var movie = bl.Create(new Video(moviesInPath[i]), false, false);
                             movies.Add(movie);
@@ -885,6 +887,12 @@ namespace Presentation
                 switch (section)
                 {
                     case Section.Genre:
+                        // The All node carries no genre, so it keeps its name.
+                        if (!(nodeSelected.Tag is Genre))
+                        {
+                            e.CancelEdit = true;
+                            break;
+                        }
                         Genre genre = (Genre)nodeSelected.Tag;
                         genre.Name = e.Label;
                         GenreBL gbl = new GenreBL();
@@ -1389,10 +1397,13 @@ namespace Presentation
 
                 if (MessageBox.Show(confirmationMessage, "Scanning complete", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
-                    // The section is set before the node is selected because selecting raises
-                    // AfterSelect, which reloads the list according to the section.
+                    // The section is set before the genre tree is rebuilt because selecting its All
+                    // node raises AfterSelect, which reloads the list according to the section.
+                    // The Genres section is selected too, as the tree shown may be another
+                    // section's.
                     section = Section.Genre;
-                    treeViewNavigator.SelectedNode = treeViewNavigator.Nodes[0];
+                    treeViewSections.SelectedNode = treeViewSections.Nodes[0];
+                    FillTreeView();
                     var mbl = new MovieBL();
                     UpdateListViewItems(mbl.GetLastMovies(moviesAdded));
                     // Set after UpdateListViewItems, which writes its own header.

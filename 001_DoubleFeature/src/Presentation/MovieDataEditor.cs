@@ -56,7 +56,7 @@ namespace Presentation {
             for (var i = 0; i < this.checkedListBoxGenres.Items.Count; i++) {
                 this.checkedListBoxGenres.SetItemChecked(i, false);
                 for (var e = 0; e < entity.Genres.Count; e++)
-                    if (this.checkedListBoxGenres.Items[i].ToString().Contains(entity.Genres[e].Name))
+                    if (this.checkedListBoxGenres.Items[i].ToString() == entity.Genres[e].Name)
                         this.checkedListBoxGenres.SetItemChecked(i, true);
             }
             this.ratingControlRating.SetRating(entity.Rating);

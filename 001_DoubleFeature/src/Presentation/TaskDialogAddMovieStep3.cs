@@ -43,7 +43,9 @@ namespace Presentation
                     // reference, so the caller sees the rebuilt movie.
                     this.movies[i] = this.mbl.Create(this.movies[i]);
                 }
-                this.mbl.Save(this.movies[i]);
+                // A save the data layer reports as failed ends the work as an error.
+                if (!this.mbl.Save(this.movies[i]))
+                    throw new Exception("'" + this.movies[i].Title + "' could not be saved.");
                 // Sends the zero-based index as the percentage. ProgressChanged adds one to it.
                 this.backgroundWorkerAddIssues.ReportProgress(i, this.movies[i]);
                 // Adds at least 500 ms per movie, so ten movies take at least 5 seconds.
@@ -62,9 +64,18 @@ namespace Presentation
         private void backgroundWorkerAddIssues_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A cancelled run shows no message and does not call Close. DialogResult was already
-            // set to Cancel by the button handler.
+            // set to Cancel by the button handler, or the dialog was closed.
             if (e.Cancelled)
             {
+                return;
+            }
+            // A movie that failed to be built or saved ends the work; the dialog reports it and
+            // does not return OK.
+            if (e.Error != null)
+            {
+                MessageBox.Show("The movies could not all be added: " + e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                base.DialogResult = DialogResult.Cancel;
+                base.Close();
                 return;
             }
             if (this.movies.Count == 1)
@@ -84,6 +95,14 @@ namespace Presentation
             // This only requests a stop. DoWork notices it at the start of the next movie.
             this.backgroundWorkerAddIssues.CancelAsync();
             base.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Closing the dialog, by its close box too, requests the same stop as Cancel.
+        /// </summary>
+        private void TaskDialogAddMovieStep3_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.backgroundWorkerAddIssues.CancelAsync();
         }
 
         protected override void Dispose(bool disposing)
@@ -165,6 +184,7 @@ namespace Presentation
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Adding movies to Double Feature";
             base.Load += new EventHandler(this.TaskDialogAddMovieStep3_Load);
+            base.FormClosing += new FormClosingEventHandler(this.TaskDialogAddMovieStep3_FormClosing);
             this.footer1.ResumeLayout(false);
             base.ResumeLayout(false);
             base.PerformLayout();
