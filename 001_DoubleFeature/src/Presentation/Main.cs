@@ -102,16 +102,16 @@ namespace Presentation
         }
 
         /// <summary>
-        /// Writes the edited movie back into movieCollection at the list's SelectedIndex, so it
-        /// relies on movieCollection order matching row order. The rows are refreshed whether or
-        /// not the dialog was accepted.
+        /// Writes the edited movie back into movieCollection in the slot of the movie given, which
+        /// sorting or grouping the rows does not move. The rows are refreshed whether or not the
+        /// dialog was accepted.
         /// </summary>
         public void GetInfo(Movie entity)
         {
             MovieInfo frm = new MovieInfo(entity);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
+                movieCollection[movieCollection.IndexOf(entity)] = frm.Movie;
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
                 quickInfoMovie.FillData(frm.Movie);
             }
@@ -123,6 +123,7 @@ namespace Presentation
         {
             // Counts only the movies the data layer reports as deleted.
             int counter = 0;
+            var deleted = new List<Movie>();
             string message = "";
             if (objectListViewMovies.SelectedObjects.Count == 1)
                 message = "Are you sure you want delete this movie?";
@@ -138,17 +139,17 @@ namespace Presentation
                     if (bl.Delete(movie))
                     {
                         movieCollection.Remove(movie);
+                        deleted.Add(movie);
                         counter++;
                     }
                 }
             }
-            // Rows leave the view only when every selected movie was deleted. Otherwise all
-            // selected rows stay until the next fill, while movieCollection already lacks the
-            // deleted ones. Answering No leaves counter at 0, so nothing is removed from a
-            // non-empty selection.
-            if (counter == objectListViewMovies.SelectedObjects.Count)
+            // The rows of the deleted movies leave the view, as they left movieCollection; a
+            // movie the data layer did not delete keeps its row. Answering No leaves counter at
+            // 0, so nothing is removed.
+            if (counter > 0)
             {
-                objectListViewMovies.RemoveObjects(objectListViewMovies.SelectedObjects);
+                objectListViewMovies.RemoveObjects(deleted);
             }
             SetCounterLabel(movieCollection.Count, 0);
         }
@@ -211,10 +212,11 @@ namespace Presentation
                 {
                     string poster = ((Movie)row).Poster;
                     // FileShare.Delete lets the poster file be deleted while this handle is open.
-                    Stream posterstream = System.IO.File.Open(((Movie)row).Poster, FileMode.Open, FileAccess.Read, FileShare.Delete);
-                    Image poster_image = Image.FromStream(posterstream);
-                    objectListViewMovies.LargeImageList.Images.Add(poster, poster_image);
-                    posterstream.Close();
+                    // The list gets a copy, since an image read from a stream needs the stream
+                    // open, and the stream is closed even when the file is no image.
+                    using (Stream posterstream = System.IO.File.Open(((Movie)row).Poster, FileMode.Open, FileAccess.Read, FileShare.Delete))
+                    using (Image poster_image = Image.FromStream(posterstream))
+                        objectListViewMovies.LargeImageList.Images.Add(poster, new Bitmap(poster_image));
                     return poster;
                 }
                 else
@@ -831,8 +833,8 @@ namespace Presentation
                         {
                             case Section.Genre:
                                 // In the Genre section the All node carries a string Tag, so this
-                                // cast throws there. The empty catch below then ends the drop with
-                                // no message.
+                                // cast throws there. The catch below then ends the drop with an
+                                // error message.
                                 Genre genre = (Genre)nodeDrop.Tag;
                                 var mbl = new MovieBL();
                                 // The in-memory movie gains the genre only when the data layer
@@ -867,6 +869,7 @@ namespace Presentation
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show("The movies could not be added to '" + nodeDrop.Text + "'", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -990,9 +993,9 @@ namespace Presentation
                                 MovieInfo frm = new MovieInfo((Movie)objectListViewMovies.SelectedObjects[0]);
                                 if (frm.ShowDialog() == DialogResult.OK)
                                 {
-                                    // Same index rule as GetInfo: the slot in movieCollection
-                                    // comes from the list's SelectedIndex.
-                                    movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
+                                    // Same slot rule as GetInfo: the slot in movieCollection
+                                    // is the selected movie's own.
+                                    movieCollection[movieCollection.IndexOf((Movie)objectListViewMovies.SelectedObjects[0])] = frm.Movie;
                                     objectListViewMovies.SelectedObjects[0] = frm.Movie;
                                 }
                                 frm.Dispose();
@@ -1108,7 +1111,7 @@ namespace Presentation
             MovieInfo frm = new MovieInfo((Movie)objectListViewMovies.SelectedObjects[0]);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
+                movieCollection[movieCollection.IndexOf((Movie)objectListViewMovies.SelectedObjects[0])] = frm.Movie;
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
             }
             frm.Dispose();
@@ -1120,7 +1123,7 @@ namespace Presentation
             var frm = new TaskDialogFetchInfo((Movie)objectListViewMovies.SelectedObjects[0]);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
+                movieCollection[movieCollection.IndexOf((Movie)objectListViewMovies.SelectedObjects[0])] = frm.Movie;
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
             }
             frm.Dispose();
@@ -1132,7 +1135,7 @@ namespace Presentation
             var frm = new TaskDialogFetchGenres((Movie)objectListViewMovies.SelectedObjects[0]);
             if (frm.ShowDialog() == DialogResult.OK)
             {
-                movieCollection[objectListViewMovies.SelectedIndex] = frm.Movie;
+                movieCollection[movieCollection.IndexOf((Movie)objectListViewMovies.SelectedObjects[0])] = frm.Movie;
                 objectListViewMovies.SelectedObjects[0] = frm.Movie;
                 // The genre tree is rebuilt without selecting a node, so the list keeps its rows.
                 FillTreeView(false);

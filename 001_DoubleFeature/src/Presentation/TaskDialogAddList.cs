@@ -58,11 +58,12 @@ namespace Presentation
         }
 
         /// <summary>
-        /// Cancels a close that would otherwise end the dialog after a failed Add.
+        /// Cancels a close that would otherwise end the dialog after a failed Add. Add does not
+        /// close the dialog itself, so the user's Cancel, Escape or close box is never blocked.
         /// </summary>
         private void TaskDialogAddList_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!closing)
+            if (!closing && DialogResult == DialogResult.OK)
             {
                 closing = true;
                 e.Cancel = true;
