@@ -1400,13 +1400,12 @@ namespace Presentation
 
                 if (MessageBox.Show(confirmationMessage, "Scanning complete", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
-                    // The section is set before the genre tree is rebuilt because selecting its All
-                    // node raises AfterSelect, which reloads the list according to the section.
-                    // The Genres section is selected too, as the tree shown may be another
-                    // section's.
+                    // The section is set before the node is selected because selecting raises
+                    // AfterSelect, which reloads the list according to the section. The Genres
+                    // section is selected first, as the tree shown may be another section's.
                     section = Section.Genre;
                     treeViewSections.SelectedNode = treeViewSections.Nodes[0];
-                    FillTreeView();
+                    treeViewNavigator.SelectedNode = treeViewNavigator.Nodes[0];
                     var mbl = new MovieBL();
                     UpdateListViewItems(mbl.GetLastMovies(moviesAdded));
                     // Set after UpdateListViewItems, which writes its own header.
