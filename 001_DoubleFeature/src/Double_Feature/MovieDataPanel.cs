@@ -38,8 +38,8 @@ namespace Double_Feature
 
         private void MovieDataPanel_Load(object sender, EventArgs e)
         {
-            // Any exception ends loading at that step; the remaining fields keep their designer
-            // values.
+            // Any other exception ends loading at that step; the remaining fields keep their
+            // designer values.
             try
             {
                 if (editmode)
@@ -88,7 +88,18 @@ namespace Double_Feature
                     // The default URL is written back into Movie.Poster, not only displayed.
                     if (Movie.Poster == "")
                         Movie.Poster = "http://posters.example/DoubleFeature/img/poster_default.jpg";
-                    pictureBoxPoster.Image = Image.FromStream(WebRequest.Create(Movie.Poster).GetResponse().GetResponseStream());
+                    // A poster that cannot be downloaded is reported and leaves the picture as it
+                    // was; the fields below are still filled. The copy outlives the closed response.
+                    try
+                    {
+                        using (WebResponse response = WebRequest.Create(Movie.Poster).GetResponse())
+                        using (Image poster = Image.FromStream(response.GetResponseStream()))
+                            pictureBoxPoster.Image = new Bitmap(poster);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                     pictureBoxPoster.Tag = Movie.Poster;
                 }
 
@@ -123,7 +134,17 @@ namespace Double_Feature
                     textBoxYear.Text = MoviesSuggestions[comboBoxMovieSuggestions.SelectedIndex].Year.ToString();
                     textBoxDirector.Text = MoviesSuggestions[comboBoxMovieSuggestions.SelectedIndex].Director;
                     textBoxTagline.Text = MoviesSuggestions[comboBoxMovieSuggestions.SelectedIndex].TagLine;
-                    pictureBoxPoster.Image = Image.FromStream(WebRequest.Create(MoviesSuggestions[comboBoxMovieSuggestions.SelectedIndex].Poster).GetResponse().GetResponseStream());
+                    // As in Load, a poster that cannot be downloaded still lets the genres follow.
+                    try
+                    {
+                        using (WebResponse response = WebRequest.Create(MoviesSuggestions[comboBoxMovieSuggestions.SelectedIndex].Poster).GetResponse())
+                        using (Image poster = Image.FromStream(response.GetResponseStream()))
+                            pictureBoxPoster.Image = new Bitmap(poster);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                     pictureBoxPoster.Tag = MoviesSuggestions[comboBoxMovieSuggestions.SelectedIndex].Poster;
                     for (int i = 0; i < checkedListBoxGenres.Items.Count; i++)
                         checkedListBoxGenres.SetItemChecked(i, false);
@@ -149,6 +170,7 @@ namespace Double_Feature
             {
                 formChangePoster fCP = new formChangePoster(Movie);
                 fCP.ShowDialog(this);
+                fCP.Dispose();
                 // Reloads from Movie.Poster after the dialog closes, whatever its result, so the
                 // dialog must leave a readable file path there.
                 pictureBoxPoster.Image = Image.FromFile(Movie.Poster);

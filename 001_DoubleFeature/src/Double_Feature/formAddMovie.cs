@@ -72,7 +72,8 @@ namespace Double_Feature {
             panelMovie[i].checkedListBoxGenres.Items.Add(genero, true);
           }
         }
-      } catch (Exception) {
+      } catch (Exception exc) {
+        MessageBox.Show(exc.Message, rm.GetString("Error", culture), MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
     }
 
@@ -86,8 +87,8 @@ namespace Double_Feature {
         }
         try {
           movies[i].Title = panelMovie[i].textBoxTitle.Text.Trim();
-          // A blank or non-numeric year throws here; the catch skips this movie and leaves it
-          // uncounted.
+          // A blank or non-numeric year throws here; the catch reports it, skips this movie and
+          // leaves it uncounted.
           movies[i].Year = Convert.ToInt32(panelMovie[i].textBoxYear.Text.Trim());
           movies[i].TagLine = panelMovie[i].textBoxTagline.Text.Trim();
           movies[i].Director = panelMovie[i].textBoxDirector.Text.Trim();
@@ -101,7 +102,8 @@ namespace Double_Feature {
             agregado[i] = true;
           else
             agregado[i] = false;
-        } catch (Exception) {
+        } catch (Exception exc) {
+          MessageBox.Show(movies[i].Title + ": " + exc.Message, rm.GetString("Error", culture), MessageBoxButtons.OK, MessageBoxIcon.Warning);
           continue;
         }
       }

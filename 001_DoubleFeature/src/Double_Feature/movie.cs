@@ -151,7 +151,7 @@ namespace Double_Feature
             {   
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                doc.Load("http://api.themoviedb.org/2.1/Movie.search/en/xml/YOUR_TMDB_API_KEY/" + Title);
+                doc.Load("http://api.themoviedb.org/2.1/Movie.search/en/xml/YOUR_TMDB_API_KEY/" + Uri.EscapeDataString(Title));
 
                 XmlNodeList moviesnodes = doc.GetElementsByTagName("movie");
                 XmlNodeList imagenodes = ((XmlElement)moviesnodes[0]).GetElementsByTagName("image");
@@ -181,12 +181,13 @@ namespace Double_Feature
             {
                 if (Poster == "http://posters.example/DoubleFeature/img/poster_default.jpg")
                 {
-                    string buscadorimpa = "http://www.google.com/cse?cx=YOUR_CSE_ID&cof=FORID%3A9&ie=ISO-8859-1&q=" + this.Title;
+                    string buscadorimpa = "http://www.google.com/cse?cx=YOUR_CSE_ID&cof=FORID%3A9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(this.Title);
 
                     StreamReader reader2 = new StreamReader(new WebClient().OpenRead(buscadorimpa));
                     string connection2 = reader2.ReadToEnd();
+                    reader2.Close();
 
-                    Regex regHTML2 = new Regex(@"http://www\.impawards.com/\d{4,4}/(_?\w*)*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                    Regex regHTML2 = new Regex(@"http://www\.impawards.com/\d{4,4}/\w*\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
 
                     if (regHTML2.Matches(connection2).Count > 0)
                     {
@@ -226,7 +227,11 @@ namespace Double_Feature
                     Poster = "http://posters.example/DoubleFeature/img/poster_default.jpg";
                 }
 
-                if (Poster.Contains("http://")) original = Image.FromStream(WebRequest.Create(Poster).GetResponse().GetResponseStream());
+                // The web image is copied, so its response can be closed.
+                if (Poster.Contains("http://"))
+                    using (WebResponse response = WebRequest.Create(Poster).GetResponse())
+                    using (Image image = Image.FromStream(response.GetResponseStream()))
+                        original = new Bitmap(image);
                 else original = Image.FromFile(Poster);
 
                 originalW = original.Width;
@@ -260,9 +265,14 @@ namespace Double_Feature
                 myEncoderParameters.Param[0] = myEncoderParameter;
                 ImageCodecInfo[] imgCodecs = ImageCodecInfo.GetImageEncoders();
 
-                this.Poster = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Movies Posters\\" + DateTime.Now.Ticks.ToString() + "_" + DateTime.Now.Millisecond.ToString() + ".jpg";
+                // Path.Combine, so the image library gets a real path (it does not see
+                // backslashes mapped).
+                this.Poster = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "Movies Posters"), DateTime.Now.Ticks.ToString() + "_" + DateTime.Now.Millisecond.ToString() + ".jpg");
 
                 resizedimage.Save(this.Poster, imgCodecs[1], myEncoderParameters);
+                graphic.Dispose();
+                resizedimage.Dispose();
+                original.Dispose();
             }
             catch (Exception e)
             {
@@ -270,7 +280,7 @@ namespace Double_Feature
             }
         }
 
-        private void SetPoster(string posterpath, int _width)
+        private bool SetPoster(string posterpath, int _width)
         {
             try
             {
@@ -311,13 +321,20 @@ namespace Double_Feature
                 myEncoderParameters.Param[0] = myEncoderParameter;
                 ImageCodecInfo[] imgCodecs = ImageCodecInfo.GetImageEncoders();
 
-                this.Poster = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures) + "\\Movies Posters\\" + DateTime.Now.Ticks.ToString() + "_" + DateTime.Now.Millisecond.ToString() + ".jpg";
+                // Path.Combine, so the image library gets a real path (it does not see
+                // backslashes mapped).
+                this.Poster = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "Movies Posters"), DateTime.Now.Ticks.ToString() + "_" + DateTime.Now.Millisecond.ToString() + ".jpg");
 
                 resizedimage.Save(this.Poster, imgCodecs[1], myEncoderParameters);
+                graphic.Dispose();
+                resizedimage.Dispose();
+                original.Dispose();
+                return true;
             }
             catch (Exception e)
             {
                 MessageBox.Show("Error at ResizeCover method: " + e.Message);
+                return false;
             }
         }
 
@@ -348,10 +365,13 @@ namespace Double_Feature
         {
             try
             {
-                Double_Feature.Properties.Settings.Default.posterstodelete.Add(Poster);
+                // The old poster is queued for deletion only once the new one is stored.
+                string oldposter = Poster;
+                if (!this.SetPoster(_newposterpath, 350))
+                    return false;
+                Double_Feature.Properties.Settings.Default.posterstodelete.Add(oldposter);
                 Double_Feature.Properties.Settings.Default.Save();
 
-                this.SetPoster(_newposterpath, 350);
                 db.EditMoviePosterpath(this);
                 return true;
             }
