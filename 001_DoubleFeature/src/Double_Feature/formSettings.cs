@@ -436,7 +436,7 @@ namespace Double_Feature
             // 
             // openFileDialog
             // 
-            this.openFileDialog.FileName = ".exe|*.exe";
+            this.openFileDialog.Filter = ".exe|*.exe";
             // 
             // panelAbout
             // 
@@ -620,7 +620,7 @@ namespace Double_Feature
 
             // Values assigned above live only in memory until this call. Cancel never reaches it.
             Properties.Settings.Default.Save();
-            if (user_lang != comboLanguage)
+            if (user_lang != culture.Name)
             {
                 // ChangeLanguage reads the just-assigned user_lang, so it must run after that
                 // assignment. The cast requires the dialog to be shown with a formMain owner.
@@ -698,7 +698,7 @@ namespace Double_Feature
 
                 // Genres already in the list are not added again. The field is cleared only after
                 // a successful add.
-                if (!comboBoxGenres.Items.Contains(comboBoxGenres.Text))
+                if (!comboBoxGenres.Items.Contains(comboBoxGenres.Text.Trim()))
                 {
                     String genre = comboBoxGenres.Text.Trim();
                     // The database is updated before the list, so the list never shows a genre
@@ -740,9 +740,8 @@ namespace Double_Feature
             // FileName is checked only after the user confirms the dialog.
             if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName != "" && openFileDialog.FileName.Contains(".exe"))
             {
-                // This is not saved here. Accept overwrites player_path with the trimmed text box
-                // value before saving.
-                Properties.Settings.Default.player_path = openFileDialog.FileName;
+                // Only the text box changes here, so Cancel keeps the setting. Accept writes the
+                // trimmed text box value to player_path before saving.
                 textBoxMediaPlayerPath.Text = openFileDialog.FileName;
             }
         }
@@ -751,9 +750,10 @@ namespace Double_Feature
         {
             try
             {
-                // If the Temp folder is missing, Delete throws and the poster loop below is
-                // skipped. The folder is recreated so later writes find it.
-                Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DoubleFeature\Temp", true);
+                // A missing Temp folder is only created, so the poster loop below still runs. The
+                // folder is recreated so later writes find it.
+                if (Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DoubleFeature\Temp"))
+                    Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DoubleFeature\Temp", true);
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\DoubleFeature\Temp");
 
                 // Entries whose file no longer exists are skipped. The list is cleared only if
