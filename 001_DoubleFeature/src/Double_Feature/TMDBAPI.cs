@@ -24,19 +24,21 @@ namespace Double_Feature
         /// <returns></returns>
         private string GetPartialMovieName(string movieName)
         {
-            string res = "";
+            // With no page title found, the search keeps the given name.
+            string res = movieName;
+            StreamReader reader = null;
 
             try
             {
-                string url = "http://www.google.com/cse?cx=YOUR_CSE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + movieName;
+                string url = "http://www.google.com/cse?cx=YOUR_CSE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(movieName);
 
-                StreamReader reader = new StreamReader(this.Web.OpenRead(url));
+                reader = new StreamReader(this.Web.OpenRead(url));
                 string htmlDocument = reader.ReadToEnd();
 
                 reader.Close();
                 reader.Dispose();
 
-                Regex findUrls = new Regex("http://www\\.filmaffinity\\.com/es/film(_?\\w*)*\\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex findUrls = new Regex("http://www\\.filmaffinity\\.com/es/film\\w*\\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                 MatchCollection matches = findUrls.Matches(htmlDocument);
 
                 if (matches.Count > 0)
@@ -61,6 +63,11 @@ namespace Double_Feature
             catch (Exception)
             {
             }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
+            }
 
             return res;
         }
@@ -69,18 +76,19 @@ namespace Double_Feature
         private List<string> GetPartialMoviesName(string movieName)
         {
             List<string> list = new List<string>();
+            StreamReader reader = null;
 
             try
             {
-                string url = "http://www.google.com/cse?cx=YOUR_CSE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + movieName;
+                string url = "http://www.google.com/cse?cx=YOUR_CSE_ID&cof=FORID:9&ie=ISO-8859-1&q=" + Uri.EscapeDataString(movieName);
 
-                StreamReader reader = new StreamReader(this.Web.OpenRead(url));
+                reader = new StreamReader(this.Web.OpenRead(url));
                 string htmlDocument = reader.ReadToEnd();
 
                 reader.Close();
                 reader.Dispose();
 
-                Regex findUrls = new Regex("http://www\\.filmaffinity\\.com/es/film(_?\\w*)*\\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
+                Regex findUrls = new Regex("http://www\\.filmaffinity\\.com/es/film\\w*\\.html", RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
                 MatchCollection matches = findUrls.Matches(htmlDocument);
 
                 if (matches.Count > 0)
@@ -109,6 +117,11 @@ namespace Double_Feature
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
 
             return list;
@@ -164,7 +177,7 @@ namespace Double_Feature
 
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
-                xml.Load("http://api.themoviedb.org/2.1/Movie.search/en/xml/" + API_KEY + "/" + partialMovieName);
+                xml.Load("http://api.themoviedb.org/2.1/Movie.search/en/xml/" + API_KEY + "/" + Uri.EscapeDataString(partialMovieName));
                 XmlNodeList list = xml.GetElementsByTagName("movie");
 
                 //Recorremos todos los elementos XML de la busqueda (search)
