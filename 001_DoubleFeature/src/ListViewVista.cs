@@ -6,7 +6,7 @@ namespace Double_Feature
 public class TreeViewVista : TreeView
 {
     /// <summary>
-    /// Tweaks listview CreateParams by adding an extra window style bit.
+    /// Tweaks the tree view's CreateParams by adding an extra window style bit.
     /// </summary>
     protected override CreateParams CreateParams
     {
@@ -18,7 +18,7 @@ public class TreeViewVista : TreeView
         }
     }
     /*
-     * Set extended listview styles and theme the listview.
+     * Set extended tree view styles and theme the tree view.
      */
     protected override void OnHandleCreated(EventArgs e)
     {
@@ -33,8 +33,16 @@ public class TreeViewVista : TreeView
         // read above.
         NativeMethods.SendMessage(this.Handle, 0x112Cu, 0, styles);
 
-        // Applies the Explorer visual theme to this control.
-        NativeMethods.SetWindowTheme(this.Handle, "explorer", null);
+        // Applies the Explorer visual theme to this control. Where there is no theme library
+        // (Mono), the control keeps its plain look: the exception must not leave handle creation,
+        // or the next dialog shown closes at once.
+        try
+        {
+            NativeMethods.SetWindowTheme(this.Handle, "explorer", null);
+        }
+        catch (DllNotFoundException)
+        {
+        }
 
     }
 }
