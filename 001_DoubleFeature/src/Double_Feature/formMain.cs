@@ -378,8 +378,13 @@ namespace Double_Feature
                     if (File.Exists(((Movie)row).Poster))
                     {
                         poster = ((Movie)row).Poster;
-                        Image image = Image.FromFile(poster);
-                        this.listViewMovies.LargeImageList.Images.Add(poster, image);
+                        // A poster already in the image list is not loaded again when the row is
+                        // drawn again.
+                        if (!this.listViewMovies.LargeImageList.Images.ContainsKey(poster))
+                        {
+                            Image image = Image.FromFile(poster);
+                            this.listViewMovies.LargeImageList.Images.Add(poster, image);
+                        }
                     }
                     else
                     {
@@ -440,10 +445,14 @@ namespace Double_Feature
             for (int i = 0; i < (5 - MovieToAdd.Rating); i++)
                 this.lblMovieRating.Text += "✩";
 
+            // The poster shown before is released, with its file, once the new one is in place.
+            Image previous = this.pctMoviePoster.Image;
             if (File.Exists(MovieToAdd.Poster))
                 this.pctMoviePoster.Image = Image.FromFile(MovieToAdd.Poster);
             else
                 this.pctMoviePoster.Image = Properties.Resources.poster_default;
+            if (previous != null)
+                previous.Dispose();
         }
         #endregion
 

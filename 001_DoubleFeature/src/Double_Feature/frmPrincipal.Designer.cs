@@ -269,8 +269,11 @@ namespace Double_Feature
                     if (System.IO.File.Exists(((Movie)row).Poster))
                     {
                         PosterLocation = ((Movie)row).Poster;
-                        PosterImage = System.Drawing.Image.FromFile(PosterLocation);
-                        listViewMovies.LargeImageList.Images.Add(PosterLocation, PosterImage);
+                        if (!listViewMovies.LargeImageList.Images.ContainsKey(PosterLocation))
+                        {
+                            PosterImage = System.Drawing.Image.FromFile(PosterLocation);
+                            listViewMovies.LargeImageList.Images.Add(PosterLocation, PosterImage);
+                        }
                     }
                     else
                     {
@@ -327,10 +330,13 @@ namespace Double_Feature
                 lblMovieRating.Text += "✩";
             }
         	
+            System.Drawing.Image previous = pctMoviePoster.Image;
             if (System.IO.File.Exists(Movies[i].Poster))
                 pctMoviePoster.Image = System.Drawing.Image.FromFile(Movies[i].Poster);
             else
                 pctMoviePoster.Image = Properties.Resources.poster_default;
+            if (previous != null)
+                previous.Dispose();
         }
 
         private void frmPrincipal_Load(object sender, EventArgs e)
