@@ -16,8 +16,8 @@ namespace Double_Feature
     {
         private DB db = new DB();
         /// <summary>
-        /// Query that FillList runs. Tree selection, search and list deletion replace it, and the
-        /// list's Play menu runs it again, so it always describes the view on screen.
+        /// Query that FillList runs. Tree selection, search and list deletion replace it, so it
+        /// always describes the view on screen.
         /// </summary>
         public String SQL = "SELECT * FROM movies ORDER BY movie_title ASC";
 
@@ -543,6 +543,7 @@ namespace Double_Feature
                 {
                     this.ListType = ListType.Library;
                     this.SQL = "SELECT * FROM movies ORDER BY movie_title ASC";
+                    this.toolbtnMovieDelete.Visible = true;
                     FillList();
                 }
                 else if (e.Node.Level == 1)
@@ -615,10 +616,10 @@ namespace Double_Feature
         private void treeLateral_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             // List and smart list nodes are told apart by their name prefix. The other nodes are
-            // not saved when renamed.
+            // not saved when renamed. A cancelled edit ends with no label, and nothing is saved.
             if (e.Node.Name.Contains("list-"))
             {
-                if (e.Label != e.Node.Text)
+                if (e.Label != null && e.Label != e.Node.Text)
                 {
                     try
                     {
@@ -633,7 +634,7 @@ namespace Double_Feature
             }
             else if (e.Node.Name.Contains("smartlist:"))
             {
-                if (e.Label != e.Node.Text)
+                if (e.Label != null && e.Label != e.Node.Text)
                 {
                     try
                     {
@@ -672,7 +673,7 @@ namespace Double_Feature
             int i;
             // Only a drop onto a list node adds movies. Dropping elsewhere in the tree does
             // nothing.
-            if (treeLateral.GetNodeAt(cp).Name.Contains("list-"))
+            if (treeLateral.GetNodeAt(cp) != null && treeLateral.GetNodeAt(cp).Name.Contains("list-"))
             {
                 id = Convert.ToInt32(treeLateral.GetNodeAt(cp).Name.Replace("list-", ""));
                 movieIDs = new int[this.listViewMovies.SelectedObjects.Count];
@@ -737,10 +738,13 @@ namespace Double_Feature
                     hitTestInfo = this.treeLateral.HitTest(e.X, e.Y);
 
                     // The menu is attached on mouse-down, so it is in place before the control
-                    // shows it for this right-click. The header nodes get no new menu.
-                    if (hitTestInfo.Node.Text != rm.GetString("Generos", culture) && hitTestInfo.Node.Text != rm.GetString("Listas", culture) && hitTestInfo.Node.Text != rm.GetString("ListasInteligentes", culture))
+                    // shows it for this right-click. It replaces the menu of the node clicked
+                    // before, which is released. Only list and smart list nodes get a menu.
+                    if (this.treeLateral.ContextMenuStrip != null)
+                        this.treeLateral.ContextMenuStrip.Dispose();
+                    if (hitTestInfo.Node != null && hitTestInfo.Node.Text != rm.GetString("Generos", culture) && hitTestInfo.Node.Text != rm.GetString("Listas", culture) && hitTestInfo.Node.Text != rm.GetString("ListasInteligentes", culture))
                     {
-                        if (hitTestInfo.Node.Parent.Text == rm.GetString("Listas", culture))
+                        if (hitTestInfo.Node.Parent != null && hitTestInfo.Node.Parent.Text == rm.GetString("Listas", culture))
                         {
                             // Right-click menus need the System.Windows.Forms.ContextMenuStrip instead of the standard ContextMenu
                             ContextMenuStrip menu = new ContextMenuStrip();
@@ -759,7 +763,7 @@ namespace Double_Feature
 
                             this.treeLateral.ContextMenuStrip = menu;
                         }
-                        else if (hitTestInfo.Node.Parent.Text == rm.GetString("ListasInteligentes", culture))
+                        else if (hitTestInfo.Node.Parent != null && hitTestInfo.Node.Parent.Text == rm.GetString("ListasInteligentes", culture))
                         {
                             // Right-click menus need the System.Windows.Forms.ContextMenuStrip instead of the standard ContextMenu
                             ContextMenuStrip menu = new ContextMenuStrip();
@@ -784,6 +788,10 @@ namespace Double_Feature
                             this.treeLateral.ContextMenuStrip = null;
                         }
                     }
+                    else
+                    {
+                        this.treeLateral.ContextMenuStrip = null;
+                    }
 
                     // A right-click does not change SelectedNode, so the menu handlers act on the
                     // node stored here.
@@ -797,9 +805,9 @@ namespace Double_Feature
 
         private void toolstripmenuReproducirList_Click(Object sender, EventArgs e)
         {
-            // Movies come from the query of the current view, not from the node that was
-            // right-clicked.
-            Movie[] movies = db.Movies(this.SQL);
+            // Movies come from the list that was right-clicked, which need not be the one shown.
+            int id = Convert.ToInt32(this.nodeSelected.Name.Replace("list-", ""));
+            Movie[] movies = db.Movies("SELECT movies.* FROM movies LEFT JOIN relationships ON movies.movie_id=relationships.movie_id WHERE relationships.relationship_element=" + id + " AND relationships.relationship_type='list'");
             string[] files;
 
             if (movies.Length == 1)
@@ -851,7 +859,9 @@ namespace Double_Feature
                 this.FillTreeView(false, true);
 
                 // After the list is deleted, the view falls back to the full library query.
+                this.ListType = ListType.Library;
                 this.SQL = "SELECT * FROM movies ORDER BY movie_title ASC";
+                this.toolbtnMovieDelete.Visible = true;
                 this.FillList();
             }
             catch (Exception) { }

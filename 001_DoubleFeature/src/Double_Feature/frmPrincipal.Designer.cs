@@ -412,6 +412,7 @@ namespace Double_Feature
                     ListType = ListType.Library;
 
                     SQL = "SELECT * FROM movies ORDER BY movie_title ASC";
+                    toolbtnMovieDelete.Visible = true;
                     FillList();
                 }
                 else if (e.Node.Level == 1)
@@ -478,7 +479,7 @@ namespace Double_Feature
         {
             if (e.Node.Name.Contains("list-"))
             {
-                if (e.Label != e.Node.Text)
+                if (e.Label != null && e.Label != e.Node.Text)
                 {
                     try
                     {
@@ -493,7 +494,7 @@ namespace Double_Feature
             }
             else if (e.Node.Name.Contains("smartlist:"))
             {
-                if (e.Label != e.Node.Text)
+                if (e.Label != null && e.Label != e.Node.Text)
                 {
                     try
                     {
@@ -523,7 +524,7 @@ namespace Double_Feature
             System.Windows.Forms.TreeView _sender = sender as System.Windows.Forms.TreeView;
             System.Drawing.Point pt = _sender.PointToClient(new System.Drawing.Point(e.X, e.Y));
 
-            if (treeLateral.GetNodeAt(pt).Name.Contains("list-"))
+            if (treeLateral.GetNodeAt(pt) != null && treeLateral.GetNodeAt(pt).Name.Contains("list-"))
             {
                 int id = Convert.ToInt32(treeLateral.GetNodeAt(pt).Name.Replace("list-", ""));
                 int[] moviesID = new int[listViewMovies.SelectedItems.Count];
@@ -592,11 +593,14 @@ namespace Double_Feature
                 {
                     TreeViewHitTestInfo hitM = treeLateral.HitTest(e.X, e.Y);
 
-                    if (hitM.Node.Text != rm.GetString("Generos", culture) &&
+                    if (treeLateral.ContextMenuStrip != null)
+                        treeLateral.ContextMenuStrip.Dispose();
+                    if (hitM.Node != null &&
+                        hitM.Node.Text != rm.GetString("Generos", culture) &&
                         hitM.Node.Text != rm.GetString("Listas", culture) &&
                         hitM.Node.Text != rm.GetString("ListasInteligentes", culture))
                     {
-                        if (hitM.Node.Parent.Text == rm.GetString("Listas", culture))
+                        if (hitM.Node.Parent != null && hitM.Node.Parent.Text == rm.GetString("Listas", culture))
                         {
                             ContextMenuStrip Menu = new ContextMenuStrip();
                             Menu.RenderMode = ToolStripRenderMode.System;
@@ -612,7 +616,7 @@ namespace Double_Feature
                             Menu.Items.Add(Eliminar);
                             treeLateral.ContextMenuStrip = Menu;
                         }
-                        else if (hitM.Node.Parent.Text == rm.GetString("ListasInteligentes", culture))
+                        else if (hitM.Node.Parent != null && hitM.Node.Parent.Text == rm.GetString("ListasInteligentes", culture))
                         {
                             ContextMenuStrip Menu = new ContextMenuStrip();
                             Menu.RenderMode = ToolStripRenderMode.System;
@@ -635,6 +639,10 @@ namespace Double_Feature
                             treeLateral.ContextMenuStrip = null;
                         }
                     }
+                    else
+                    {
+                        treeLateral.ContextMenuStrip = null;
+                    }
 
                     nodeSelected = hitM.Node;
                 }
@@ -644,7 +652,8 @@ namespace Double_Feature
 
         private void toolstripmenuReproducirList_Click(object sender, EventArgs e)
         {
-            Movie[] _Peliculas = db.Movies(SQL);
+            int id = Convert.ToInt32(nodeSelected.Name.Replace("list-", ""));
+            Movie[] _Peliculas = db.Movies("SELECT movies.* FROM movies LEFT JOIN relationships ON movies.movie_id=relationships.movie_id WHERE relationships.relationship_element=" + id + " AND relationships.relationship_type='list'");
 
             if (_Peliculas.Length == 1)
             {
@@ -691,7 +700,9 @@ namespace Double_Feature
             {
                 db.DeleteList(Convert.ToInt32(nodeSelected.Name.Replace("list-", "")));
                 FillTreeView(false, true);
+                ListType = ListType.Library;
                 SQL = "SELECT * FROM movies ORDER BY movie_title ASC";
+                toolbtnMovieDelete.Visible = true;
                 FillList();
             }
             catch (Exception) { }
