@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace BrightIdeasSoftware
@@ -380,8 +381,8 @@ namespace BrightIdeasSoftware
         }
 
         /// <summary>
-        /// Follows a dotted path of properties from the row's object; an empty path or a null
-        /// on the way gives null.
+        /// Follows a dotted path of properties (or fields, where there is no such property) from
+        /// the row's object; an empty path or a null on the way gives null.
         /// </summary>
         private static object GetAspect(object row, string aspectName)
         {
@@ -393,7 +394,8 @@ namespace BrightIdeasSoftware
             {
                 if (value == null)
                     return null;
-                value = value.GetType().GetProperty(name).GetValue(value, null);
+                PropertyInfo property = value.GetType().GetProperty(name);
+                value = property != null ? property.GetValue(value, null) : value.GetType().GetField(name).GetValue(value);
             }
             return value;
         }

@@ -33,16 +33,8 @@ public class TreeViewVista : TreeView
         // read above.
         NativeMethods.SendMessage(this.Handle, 0x112Cu, 0, styles);
 
-        // Applies the Explorer visual theme to this control. Where there is no theme library
-        // (Mono), the control keeps its plain look: the exception must not leave handle creation,
-        // or the next dialog shown closes at once.
-        try
-        {
-            NativeMethods.SetWindowTheme(this.Handle, "explorer", null);
-        }
-        catch (DllNotFoundException)
-        {
-        }
+        // Applies the Explorer visual theme to this control.
+        NativeMethods.SetWindowTheme(this.Handle, "explorer", null);
 
     }
 }

@@ -31,11 +31,11 @@ namespace DoubleFeature.Tests
             base.Dispose();
         }
 
-        private Movie AddMovie(string title)
+        private Movie AddMovie(string title, string poster = "")
         {
             string file = Path.Combine(Home, title + ".avi");
             File.WriteAllText(file, "");
-            Movie movie = new Movie(0, title, "", new string[0], "", 1990, 3, "", "", new Entities.Video(file));
+            Movie movie = new Movie(0, title, "", new string[0], "", 1990, 3, "", poster, new Entities.Video(file));
             movie.Id = db.AddMovie(movie);
             return movie;
         }
@@ -110,9 +110,7 @@ namespace DoubleFeature.Tests
                 Assert.Equal(new[] { "Crime" }, db.Lists().Select(l => l[1]));
                 Assert.Equal(ListType.Library, Ui.Field<ListType>(window, "ListType"));
 
-                // Play on a list plays that list's movies, not the library shown. The movies come
-                // after the window opened: the stand-in list shows no rows of the older Movie,
-                // whose data are fields, not properties.
+                // Play on a list plays that list's movies, not the library shown.
                 AddMovie("Heat");
                 Movie alien = AddMovie("Alien");
                 db.AddMoviesToList(Convert.ToInt32(ListNode("Crime").Name.Replace("list-", "")), new[] { alien.Id });
@@ -139,6 +137,37 @@ namespace DoubleFeature.Tests
             Assert.Empty(Ui.Answer(DialogResult.OK, delegate { On(Tree(), "OnAfterLabelEdit", new NodeLabelEditEventArgs(ListNode("Crime"))); }));
 
             Assert.Equal(new[] { "Crime" }, db.Lists().Select(l => l[1]));
+        }
+
+        /// <summary>
+        /// A row shown again (as after the edit form) does not load its poster a second time, and
+        /// the poster of the movie shown before is released when another is shown.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(formMain))]
+        [InlineData(typeof(frmPrincipal))]
+        public void PostersAreLoadedOnceAndReleasedWhenAnotherMovieIsShown(Type type)
+        {
+            foreach (string title in new[] { "Alien", "Heat" })
+            {
+                using (var bitmap = new Bitmap(4, 6))
+                    bitmap.Save(Path.Combine(Home, title + ".png"));
+                AddMovie(title, Path.Combine(Home, title + ".png"));
+            }
+            Open(type);
+            var list = Ui.Field<BrightIdeasSoftware.ObjectListView>(window, "listViewMovies");
+            var poster = Ui.Field<PictureBox>(window, "pctMoviePoster");
+            list.Items[0].Selected = true;
+            Image shown = poster.Image;
+            int loaded = list.LargeImageList.Images.Count;
+
+            type.GetMethod("UpdateList").Invoke(window, new object[] { new[] { (Movie)list.SelectedObjects[0] } });
+            Assert.Equal(loaded, list.LargeImageList.Images.Count);
+
+            list.Items[0].Selected = false;
+            list.Items[1].Selected = true;
+            Assert.NotSame(shown, poster.Image);
+            Assert.Throws<ArgumentException>(() => shown.Width);
         }
 
         [Fact]
